@@ -12,8 +12,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using Tree;
-using GRID;
 
 
 namespace BizDraw

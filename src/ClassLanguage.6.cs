@@ -15,91 +15,90 @@ namespace BizDraw
     {
         
         //配置画板窗体   
-        public DrawAreaForm mycfg_DrawAreaForm = null;   
+        public DrawAreaForm mycfg_DrawAreaForm;   
         //新建页面窗体  
-        public NewDocumentForm myNewDocumentForm = null;  
+        public NewDocumentForm myNewDocumentForm;  
         /// <summary>
-        /// Each of these starts as null and only holds a form instance. The code that builds a form
-        /// has to store it here before a language method reads it; otherwise that method throws on
-        /// its first assignment.
+        /// Each of these is a caption struct, a value that always exists; a language method fills
+        /// its fields on any ClassLanguage instance.
         /// </summary>
-        public FormMain myFormMain = null;  
-        public DummyTaskListForm myDummy = null;  
-        public WelcomeForm myWelcome = null;  
-        public DGUSDesign myDesign = null;  
-        public Btn_PropertyFrom mybtnForm = null;  
-        public Anim_DisICOForm myDisIcoFrm = null;  
-        public DateWindowForm myDateWindwoFrm = null;  
-        public PreviewForm myPreviewFrm = null;  
-        public SwipeAdjustForm mySwipeAdjustFrm = null;  
-        public SwipePageForm mySwipePageFrm = null;  
-        public ZonescrollingForm myZongFrom = null;  
-        public ActBitSetForm myActBitSetForm = null;  
-        public ArtTextSetForm myArtTextSetForm = null;  
-        public frm_BaseApplyForm myfrm_BaseApplyForm = null;  
-        public BaseGraphsForm myBaseGraphsForm = null;  
-        public bitIconForm myBitIconForm = null;  
-        public ClockDisForm myClockDisFrm = null;  
-        public DataVarForm myDataVarForm = null;  
-        public DGUSForm myDGUSForm = null;  
-        public DragManagerForm myDragManagerForm = null;  
-        public PageDragManagerForm myPageDragManagerForm = null;  
-        public frm_ICON_SelForm myfrm_ICON_SelForm = null;  
-        public ICONRotateForm myICONRotateForm = null;  
-        public ImgAnimateForm myImgAnimateForm = null;  
-        public imgviewForm myimgviewForm = null;  
-        public IncAdjustForm myIncAdjustForm = null;  
-        public K_DO_RETForm myK_DO_RETForm = null;  
-        public ParamConfigForm myParamConfigForm = null;  
-        public PopMenuForm myPopMenuForm = null;  
-        public QRCodeForm myQRCodeForm = null;  
-        public RotateadjustForm myRotateadjustForm = null;  
-        public RTCDISForm myRTCDISForm = null;  
-        public SliderSetForm mySliderSetForm = null;  
-        public TextdisForm myTextdisForm = null;  
-        public DGUSTextdisForm myDGUSTextdisForm = null;  
-        public TextInputForm myTextInputForm = null;  
-        public TouchReturnForm myTouchReturnForm = null;  
-        public ICOvariableForm myICOvariableForm = null;  
-        public PageSetForm myPageSetForm = null;  
-        public TDocumentSpaceForm myTDocumentSpaceForm = null;
+        public FormMain myFormMain;  
+        public DummyTaskListForm myDummy;  
+        public WelcomeForm myWelcome;  
+        public DGUSDesign myDesign;  
+        public Btn_PropertyFrom mybtnForm;  
+        public Anim_DisICOForm myDisIcoFrm;  
+        public DateWindowForm myDateWindwoFrm;  
+        public PreviewForm myPreviewFrm;  
+        public SwipeAdjustForm mySwipeAdjustFrm;  
+        public SwipePageForm mySwipePageFrm;  
+        public ZonescrollingForm myZongFrom;  
+        public ActBitSetForm myActBitSetForm;  
+        public ArtTextSetForm myArtTextSetForm;  
+        public frm_BaseApplyForm myfrm_BaseApplyForm;  
+        public BaseGraphsForm myBaseGraphsForm;  
+        public bitIconForm myBitIconForm;  
+        public ClockDisForm myClockDisFrm;  
+        public DataVarForm myDataVarForm;  
+        public DGUSForm myDGUSForm;  
+        public DragManagerForm myDragManagerForm;  
+        public PageDragManagerForm myPageDragManagerForm;  
+        public frm_ICON_SelForm myfrm_ICON_SelForm;  
+        public ICONRotateForm myICONRotateForm;  
+        public ImgAnimateForm myImgAnimateForm;  
+        public imgviewForm myimgviewForm;  
+        public IncAdjustForm myIncAdjustForm;  
+        public K_DO_RETForm myK_DO_RETForm;  
+        public ParamConfigForm myParamConfigForm;  
+        public PopMenuForm myPopMenuForm;  
+        public QRCodeForm myQRCodeForm;  
+        public RotateadjustForm myRotateadjustForm;  
+        public RTCDISForm myRTCDISForm;  
+        public SliderSetForm mySliderSetForm;  
+        public TextdisForm myTextdisForm;  
+        public DGUSTextdisForm myDGUSTextdisForm;  
+        public TextInputForm myTextInputForm;  
+        public TouchReturnForm myTouchReturnForm;  
+        public ICOvariableForm myICOvariableForm;  
+        public PageSetForm myPageSetForm;  
+        public TDocumentSpaceForm myTDocumentSpaceForm;
           
         //ASCII录入图标
-        public cfg_AsciiInputForm mycfg_AsciiInputForm = null; 
+        public cfg_AsciiInputForm mycfg_AsciiInputForm; 
         //基础触摸图标
-        public cfg_BaseTouchForm mycfg_BaseTouchForm = null; 
+        public cfg_BaseTouchForm mycfg_BaseTouchForm; 
         //变量格式
-        public cfg_DimensionForm mycfg_DimensionForm = null;
+        public cfg_DimensionForm mycfg_DimensionForm;
         //多变量显示
-        public cfg_DisDataForm mycfg_DisDataForm = null; 
+        public cfg_DisDataForm mycfg_DisDataForm; 
         //文本显示
-        public cfg_DisTextForm mycfg_DisTextForm= null; 
+        public cfg_DisTextForm mycfg_DisTextForm; 
         //动态图标显示
-        public cfg_ICOAnimForm mycfg_ICOAnimForm= null; 
+        public cfg_ICOAnimForm mycfg_ICOAnimForm; 
         //图标控件
-        public cfg_ICOArtForm mycfg_ICOArtForm = null; 
+        public cfg_ICOArtForm mycfg_ICOArtForm; 
         //位图标显示
-        public cfg_ICOBitForm mycfg_ICOBitForm = null; 
+        public cfg_ICOBitForm mycfg_ICOBitForm; 
         //旋转图标
-        public cfg_ICORotationForm mycfg_ICORotationForm = null; 
+        public cfg_ICORotationForm mycfg_ICORotationForm; 
         //滑动条
-        public cfg_ICOSliderForm mycfg_ICOSliderForm = null;
+        public cfg_ICOSliderForm mycfg_ICOSliderForm;
         //变量图标显示
-        public cfg_ICOvarForm mycfg_ICOvarForm = null;
+        public cfg_ICOvarForm mycfg_ICOvarForm;
         //进度条
-        public cfg_IncAdjustmentForm mycfg_IncAdjustmentForm = null;
+        public cfg_IncAdjustmentForm mycfg_IncAdjustmentForm;
         //弹出菜单
-        public cfg_PopMenuForm mycfg_PopMenuForm = null;
+        public cfg_PopMenuForm mycfg_PopMenuForm;
         //按键返回批量设置
-        public cfg_ReKeyForm mycfg_ReKeyForm = null;
+        public cfg_ReKeyForm mycfg_ReKeyForm;
         //文本滚动
-        public cfg_RollTextForm mycfg_RollTextForm = null;
+        public cfg_RollTextForm mycfg_RollTextForm;
         //系统日期时间显示
-        public cfg_RTCForm mycfg_RTCForm = null;
+        public cfg_RTCForm mycfg_RTCForm;
         //拖动调节
-        public cfg_SliderAdjustForm mycfg_SliderAdjustForm = null;
+        public cfg_SliderAdjustForm mycfg_SliderAdjustForm;
         //变量录入
-        public cfg_VarinputForm mycfg_VarinputForm = null;
+        public cfg_VarinputForm mycfg_VarinputForm;
         private string m_path = "";
         //界面语言. 引用
         public void change_language_cfg_ReKeyForm()

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Drawing;
-using FENTAVIO_DGUS5_UI.BLL;
 
 namespace BizDraw.ConfigInput
 {

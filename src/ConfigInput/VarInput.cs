@@ -733,10 +733,10 @@ namespace BizDraw.ConfigInput
                 newtarget.Lib_Id = (byte)this.Lib_Id;
                 newtarget.N_Dot = (byte)this.N_Dot;
                 newtarget.N_Int = (byte)this.N_Int;
-                newtarget.Pic_Id = (UInt16)this.Pic_Id;
+                newtarget.Pic_Id = this.Pic_Id;
                 newtarget.Pic_KB = this.Pic_KB;
                 newtarget.Pic_Next = this.Pic_Next;
-                newtarget.Pic_On = (UInt16)this.Pic_On;
+                newtarget.Pic_On = this.Pic_On;
                 newtarget.Var_Type = (byte)this.Var_Type;
                 newtarget.VarPoint = (UInt16)this.VarPoint;
                 newtarget.DisPositon = newtarget.InShowPoint.X + "," + newtarget.InShowPoint.Y;
@@ -783,10 +783,10 @@ namespace BizDraw.ConfigInput
             newtarget.Lib_Id = (byte)this.Lib_Id;
             newtarget.N_Dot = (byte)this.N_Dot;
             newtarget.N_Int = (byte)this.N_Int;
-            newtarget.Pic_Id = (UInt16)this.Pic_Id;
+            newtarget.Pic_Id = this.Pic_Id;
             newtarget.Pic_KB = this.Pic_KB;
             newtarget.Pic_Next = this.Pic_Next;
-            newtarget.Pic_On = (UInt16)this.Pic_On;
+            newtarget.Pic_On = this.Pic_On;
             newtarget.Var_Type = (byte)this.Var_Type;
             newtarget.VarPoint = (UInt16)this.VarPoint;
             newtarget.DisPositon = newtarget.InShowPoint.X + "," + newtarget.InShowPoint.Y;

@@ -4,8 +4,6 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Common;
-using BizDraw.Util;
 
 namespace BizDraw.ConfigShow
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using FENTAVIO_DGUS5_UI.BLL;
 using BizDraw.ConfigInput;
 using System.Drawing;
 

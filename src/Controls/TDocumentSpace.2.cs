@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 
 
 using BizDraw.Objects;
-using BizDrawAPI;
 
 using WeifenLuo.WinFormsUI.Docking;
 

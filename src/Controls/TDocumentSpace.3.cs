@@ -9,7 +9,6 @@ using BizDraw.Objects.Editors;
 using System.IO.Ports;
 using System.IO;
 using Newtonsoft.Json;
-using BizDraw.Resources;
 using Newtonsoft.Json.Linq;
 
 namespace BizDraw.Controls

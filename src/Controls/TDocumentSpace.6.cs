@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
 using BizDraw;
-using BizDraw.ConfigOutput;
 using BizDraw.ConfigInput;
-using BizDraw.ToConfig;
 using BizDraw.Controls;
 using BizDraw.Objects;
 using BizDraw.Tools;
-using GRID;
-using UI;
 
 namespace BizDraw.Controls
 {

@@ -13,12 +13,6 @@ using System.Windows.Forms;
 using BizDraw.ComDataGrid;
 using BizDraw.Core;
 using BizDraw.Objects.Editors;
-using BizDraw.Printing.Dialogs;
-using BizDraw.Resources;
-using BizDraw.RichTextBoxPrintCtrl;
-using BizDraw.UI;
-using BizDraw.Utils;
-using HppHmiTools.HmiLibrary;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Reflection;
 using BizDraw.Controls;
@@ -26,10 +20,8 @@ using BizDraw.IO;
 using BizDraw.Tools;
 using BizDraw.ConfigInput;
 using BizDraw.ConfigShow;
-using HppHmiTools.Simulator.Controls;
 using BizDraw.Objects;
 using System.Data;
-using BizDraw.Properties;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -119,7 +111,7 @@ namespace BizDraw.Controls
         }
         #endregion
         bool projectOpened;//是否有工程被打开
-        delegate void WillExecuteHandle();
+        public delegate void WillExecuteHandle();
         WillExecuteHandle willExecute;
         public bool IsOpenprj { get { return projectOpened; } set { projectOpened = value; } }
         bool executeFlag = false;

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using BizDraw.Core;
 using BizDraw.Objects;
-using BizDraw.Serialization;
 using System.Data;
 using System.Runtime.Remoting;
 using System.Reflection;

@@ -8,7 +8,7 @@
  */
 using System.Windows.Forms;
 
-namespace JalviVan
+namespace BizDraw
 {
     public partial class ClassLanguage
     {

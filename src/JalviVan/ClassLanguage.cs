@@ -9,7 +9,7 @@
  */
 using System.Windows.Forms;
 
-namespace JalviVan
+namespace BizDraw
 {
     public partial class ClassLanguage
     {

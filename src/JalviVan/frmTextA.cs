@@ -5,10 +5,10 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using JalviVan.Controls;
-using JalviVan.Serial;
+using BizDraw.Controls;
+using BizDraw.Serial;
 
-namespace JalviVan
+namespace BizDraw
 {
     public class frmTextA : Form
     {
@@ -1276,7 +1276,7 @@ namespace JalviVan
             // 
             this.btnPictureDown.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnPictureDown.AutoSize = true;
-            this.btnPictureDown.BackgroundImage = global::JalviVan.Properties.Resources.Arrow_Down;
+            this.btnPictureDown.BackgroundImage = global::BizDraw.Properties.Resources.Arrow_Down;
             this.btnPictureDown.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPictureDown.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnPictureDown.Location = new System.Drawing.Point(591, 14);
@@ -1311,7 +1311,7 @@ namespace JalviVan
             // 
             this.btnPictureUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnPictureUp.AutoSize = true;
-            this.btnPictureUp.BackgroundImage = global::JalviVan.Properties.Resources.Arrow_Up;
+            this.btnPictureUp.BackgroundImage = global::BizDraw.Properties.Resources.Arrow_Up;
             this.btnPictureUp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnPictureUp.ForeColor = System.Drawing.SystemColors.ControlLightLight;
             this.btnPictureUp.ImeMode = System.Windows.Forms.ImeMode.NoControl;

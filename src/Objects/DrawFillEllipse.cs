@@ -10,7 +10,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using BizDraw.Objects.Editors;
-using Mellano.Terminal.DataTable;
 #endregion
 
 namespace BizDraw.Objects

@@ -711,7 +711,7 @@ namespace BizDraw.PropertyConfig
         }
 
         #region IView嵌套类
-        private class RoundView : SourceGrid.Cells.Views.Cell
+        internal class RoundView : SourceGrid.Cells.Views.Cell
         {
             private BackVisualElement mBackground = new BackVisualElement();
 

@@ -14,6 +14,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using RoundView = BizDraw.PropertyConfig.cfg_AsciiInput.RoundView;
 
 namespace BizDraw.PropertyConfig
 {

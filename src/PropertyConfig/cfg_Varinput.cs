@@ -18,6 +18,7 @@ using KeyboardSetting = BizDraw.UsedFrames.KeyboardSetting;
 using Cell = SourceGrid.Cells.Cell;
 using BizDraw.Objects.Editors;
 using BizDraw.AreaPoint;
+using RoundView = BizDraw.PropertyConfig.cfg_AsciiInput.RoundView;
 
 namespace BizDraw.PropertyConfig
 {

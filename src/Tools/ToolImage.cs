@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 
 using BizDraw.Attributes;
 using BizDraw.Objects;
-using BizDraw.UndoItems;
 using BizDraw.Controls;
 
 namespace BizDraw.Tools

@@ -11,7 +11,6 @@ using System.Runtime.InteropServices;
 
 using BizDraw.Attributes;
 using BizDraw.Objects;
-using BizDraw.UndoItems;
 using BizDraw.Controls;
 
 namespace BizDraw.Tools

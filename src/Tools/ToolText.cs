@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using BizDraw.Attributes;
 using BizDraw.Controls;
-using BizDraw.Forms;
+using BizDraw.Objects;
 using System.Drawing;
 using System.Runtime.InteropServices;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 
 using BizDraw.BarCodes;
-using BizDraw.Config;
 using BizDraw.ConfigInput;
 
 	public interface IProperty

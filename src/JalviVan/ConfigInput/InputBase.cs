@@ -1,13 +1,11 @@
-namespace JalviVan.ConfigInput
+namespace BizDraw.ConfigInput
 {
     using System;
     using System.Drawing;
     using System.Runtime.Serialization;
-    using DWIN.ConfigInput.LCD;
 
     using Newtonsoft.Json;
 
-    using UI_Creator.UI;
     using Newtonsoft.Json.Linq;
 
     [Serializable]

@@ -1,6 +1,6 @@
-namespace JalviVan.ConfigShow
+namespace BizDraw.ConfigShow
 {
-    using JalviVan.ConfigInput;
+    using BizDraw.ConfigInput;
     using System;
     using System.Drawing;
     using System.Runtime.CompilerServices;

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.Serialization;
-using JalviVan.ConfigInput;
+using BizDraw.ConfigInput;
 using System.Drawing;
 
-namespace JalviVan.ConfigShow
+namespace BizDraw.ConfigShow
 {
     [Serializable]
     public class ICONRotate : ShowBase

@@ -16,18 +16,16 @@ using NPOI.XSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.XSSF.Util;
 using NPOI.Util;
-using JalviVan.Core;
-using JalviVan.Commands;
-using JalviVan.Shapes;
-using JalviVan.ConfigInput;
-using JalviVan.ConfigShow;
-using JalviVan.Objects;
+using BizDraw.Core;
+using BizDraw.ConfigInput;
+using BizDraw.ConfigShow;
+using BizDraw.Objects;
 using System.Windows.Forms.VisualStyles;
 using Microsoft.VisualBasic;
 using System.Drawing.Printing;
 
 
-namespace JalviVan.Controls
+namespace BizDraw.Controls
 {
     public partial class TDocumentSpace : UserControl
     {

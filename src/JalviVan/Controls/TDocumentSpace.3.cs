@@ -6,16 +6,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using JalviVan.Core;
-using JalviVan.Controls;
-using JalviVan.Tools;
-using JalviVan.Ctrl;
-using JalviVan.ConfigInput;
-using JalviVan.ConfigShow;
-using JalviVan.Objects;
-using JalviVan.ComDataGrid;
+using BizDraw.Core;
+using BizDraw.Controls;
+using BizDraw.Tools;
+using BizDraw.ConfigInput;
+using BizDraw.ConfigShow;
+using BizDraw.Objects;
+using BizDraw.ComDataGrid;
 
-namespace JalviVan.Controls
+namespace BizDraw.Controls
 {
     /// <summary>
     /// Summary description for DocumentSpace.
@@ -31,7 +30,7 @@ namespace JalviVan.Controls
 
             System.Console.WriteLine("保存文件：" + path);
             String paths = path;//存放
-            JalviVan.Core.Document document = null;
+            BizDraw.Core.Document document = null;
             ushort ImageId;
 
             List<byte> Binary = new List<byte>();
@@ -59,7 +58,7 @@ namespace JalviVan.Controls
                 FileStream fs = System.IO.File.Open(path, FileMode.Create, FileAccess.ReadWrite);
                 try
                 {
-                    Dictionary<ushort, JalviVan.Core.Document> Page_Dic = new Dictionary<ushort, Document>(4092);
+                    Dictionary<ushort, BizDraw.Core.Document> Page_Dic = new Dictionary<ushort, Document>(4092);
                     byte[] byte_PageVarNum = new byte[4092];
                     ushort maxImageID = 0;		//最大图片编号
                     int sumVarCount = 0;			//全部变量总和
@@ -70,12 +69,12 @@ namespace JalviVan.Controls
                     string ss;
                     for (item_icount = 0; item_icount < this.m_taskList.dgvPictureList.Rows.Count; item_icount++)
                     {
-                        document = (JalviVan.Core.Document)this.m_taskList.dgvPictureList.Rows[item_icount].Cells[2].Value;
+                        document = (BizDraw.Core.Document)this.m_taskList.dgvPictureList.Rows[item_icount].Cells[2].Value;
                         PVar_Count = 0;
                         q = 0;
                         for (; q < document.Items.Count; q++)
                         {
-                            rrt = (JalviVan.Objects.DrawRectangle)document.Items[q];
+                            rrt = (BizDraw.Objects.DrawRectangle)document.Items[q];
                             if (rrt.f13Type >= 100)
                             {
                                 PVar_Count++;
@@ -168,10 +167,10 @@ namespace JalviVan.Controls
                                             break;
                                     }
 
-                                    rrt = (JalviVan.Objects.DrawRectangle)Page_Dic[ImageId].Items[i];
+                                    rrt = (BizDraw.Objects.DrawRectangle)Page_Dic[ImageId].Items[i];
                                     if (rrt.f13Type >= 100)
                                     {
-                                        ((JalviVan.ConfigInput.IPositionFace)(ShowBase)rrt.ConfigObject).SetPosition(rrt.Rectangle);
+                                        ((BizDraw.ConfigInput.IPositionFace)(ShowBase)rrt.ConfigObject).SetPosition(rrt.Rectangle);
                                         ((ShowBase)rrt.ConfigObject).GetData();
                                         int num_Len = ((ShowBase)rrt.ConfigObject).Data.Length;
                                         ((ShowBase)rrt.ConfigObject).Data.CopyTo(data, item_Count2 * num_Len);
@@ -522,7 +521,7 @@ namespace JalviVan.Controls
         {
             if (tempeditor != null && tempeditor.Document != null)//激活
             {
-                tempeditor.ActiveTool = new JalviVan.Tools.ToolRectangle();
+                tempeditor.ActiveTool = new BizDraw.Tools.ToolRectangle();
                 tempeditor.drawArea1.VarType = Convert.ToInt16(((Label)sender).Tag.ToString());
             }
 
@@ -532,7 +531,7 @@ namespace JalviVan.Controls
         /// </summary>
         private void iniComboboxDW(DataWindow Sender)
         {
-            Sender.AfterSelector -= new JalviVan.ComDataGrid.AfterSelectorEventHandler(dataWindow1_AfterSelector);
+            Sender.AfterSelector -= new BizDraw.ComDataGrid.AfterSelectorEventHandler(dataWindow1_AfterSelector);
 
             Sender.sDisplayField = "Name,Address,Description";
             Sender.sDisplayMember = "Address";
@@ -540,13 +539,13 @@ namespace JalviVan.Controls
             Sender.DataSource = createStudentTable(Sender);//DW的数据源
             Sender.RowFilterVisible = true;//DW的rowfilter
             
-            Sender.AfterSelector += new JalviVan.ComDataGrid.AfterSelectorEventHandler(dataWindow1_AfterSelector);
+            Sender.AfterSelector += new BizDraw.ComDataGrid.AfterSelectorEventHandler(dataWindow1_AfterSelector);
         }
 
         /// <summary>
         /// 标记使用过的变量地址
         /// </summary>
-        private void dataWindow1_AfterSelector(object sender, JalviVan.ComDataGrid.AfterSelectorEventArgs e)
+        private void dataWindow1_AfterSelector(object sender, BizDraw.ComDataGrid.AfterSelectorEventArgs e)
         {
             DataGridViewRow rows = e.Value as DataGridViewRow;
             DataRowView row = rows.DataBoundItem as DataRowView;
@@ -580,7 +579,7 @@ namespace JalviVan.Controls
             // 创建字段缓冲区，并赋值
             for (int i = 0; i < currentDocument.PageParamList.Count; i++)
             {
-                FPageParam = (JalviVan.Core.PageParam)currentDocument.PageParamList[i];
+                FPageParam = (BizDraw.Core.PageParam)currentDocument.PageParamList[i];
                 if (!FPageParam.Used)
                 {
                     DataRow temp = table.NewRow();
@@ -608,7 +607,7 @@ namespace JalviVan.Controls
 
                 for (int i = 0; i < this.m_taskList.dgvPictureList.Rows.Count; i++)
                 {
-                    document = (JalviVan.Core.Document)this.m_taskList.dgvPictureList.Rows[i].Cells[2].Value;
+                    document = (BizDraw.Core.Document)this.m_taskList.dgvPictureList.Rows[i].Cells[2].Value;
                     ImageCode = Convert.ToInt16(this.m_taskList.dgvPictureList.Rows[i].Cells[0].Value.ToString());
 
                     foreach (DrawObject DrawObject in document.Items)
@@ -672,7 +671,7 @@ namespace JalviVan.Controls
 
                 for (int i = 0; i < this.m_taskList.dgvPictureList.Rows.Count; i++)
                 {
-                    document = (JalviVan.Core.Document)this.m_taskList.dgvPictureList.Rows[i].Cells[2].Value;
+                    document = (BizDraw.Core.Document)this.m_taskList.dgvPictureList.Rows[i].Cells[2].Value;
                     ImageCode = Convert.ToInt16(this.m_taskList.dgvPictureList.Rows[i].Cells[0].Value.ToString());
 
                     foreach (DrawObject DrawObject in document.Items)
@@ -717,7 +716,7 @@ namespace JalviVan.Controls
                 excel.WriteFile(new string[] { "Image ID", "Name", "Var Pointer", "Desc Pointer", "Var type", "description"});
                 for (int i = 0; i < this.m_taskList.dgvPictureList.Rows.Count; i++)
                 {
-                    document = (JalviVan.Core.Document)this.m_taskList.dgvPictureList.Rows[i].Cells[2].Value;
+                    document = (BizDraw.Core.Document)this.m_taskList.dgvPictureList.Rows[i].Cells[2].Value;
                     ImageCode = Convert.ToInt16(this.m_taskList.dgvPictureList.Rows[i].Cells[0].Value.ToString());
 
                     foreach (DrawObject DrawObject in document.Items)

@@ -10,36 +10,30 @@ using WeifenLuo.WinFormsUI.Docking;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
-using JalviVan;
-using JalviVan.Core;
-using JalviVan.Core.Config;
-using JalviVan.Control;
-using JalviVan.Interop;
-using JalviVan.UI;
-using JalviVan.IO;
-using JalviVan.Printing;
-using JalviVan.Objects;
-using JalviVan.Objects.Editors;
+using BizDraw;
+using BizDraw.Core;
+using BizDraw.Interop;
+using BizDraw.IO;
+using BizDraw.Printing;
+using BizDraw.Objects;
+using BizDraw.Objects.Editors;
 
 using System.Xml.Serialization;
-using JalviVan.Theme;
+using BizDraw.Theme;
 
 using Newtonsoft.Json;
-using JalviVan.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Json;
 
-using JalviVan.SerializeClass;
-using Controls;
 
-namespace JalviVan.Controls
+namespace BizDraw.Controls
 {
 	public partial class TDocumentSpace:System.Windows.Forms.UserControl
     {
         public void DoOpenDocument()
 		{
 			if (currentDocument == null)  
-                currentDocument = new JalviVan.Core.Document();
+                currentDocument = new BizDraw.Core.Document();
 
             currentDocument.ClickObjectChanged += new EventHandler(currentDocument_ClickObjectChanged);
             
@@ -117,11 +111,11 @@ namespace JalviVan.Controls
                         if (!Directory.Exists(this.filepath + "\\" + "TFT"))
                             Directory.CreateDirectory(this.filepath + "\\" + "TFT");
                         SetFileAttributes(filepath + "\\" + "BEprj.tft");
-                        this.currentDocument = DocumentManager.Load(this.filepath + "\\" + "BEprj.tft");
+                        this.currentDocument = DocumentManager.Load(this.filepath + "\\" + "BEprj.tft", 0);
                     }
                     else
                     {
-                        this.currentDocument = new JalviVan.Core.Document();
+                        this.currentDocument = new BizDraw.Core.Document();
                         this.currentDocument.filename = "";
                         this.CloseDocument();
                         return;
@@ -129,7 +123,7 @@ namespace JalviVan.Controls
                 }
                 catch
                 {
-                    this.currentDocument = new JalviVan.Core.Document();
+                    this.currentDocument = new BizDraw.Core.Document();
                     this.currentDocument.filename = "";
                     this.CloseDocument();
                     return;
@@ -218,11 +212,11 @@ namespace JalviVan.Controls
                         if (!Directory.Exists(this.filepath + "\\" + "TFT"))
                             Directory.CreateDirectory(this.filepath + "\\" + "TFT");
                         SetFileAttributes(filepath + "\\" + "BEprj.tft");
-                        this.currentDocument = DocumentManager.Load(this.filepath + "\\" + "BEprj.tft");
+                        this.currentDocument = DocumentManager.Load(this.filepath + "\\" + "BEprj.tft", 0);
                     }
                     else
                     {
-                        this.currentDocument = new JalviVan.Core.Document();
+                        this.currentDocument = new BizDraw.Core.Document();
                         this.currentDocument.filename = "";
                         this.CloseDocument();
                         return;
@@ -230,7 +224,7 @@ namespace JalviVan.Controls
                 }
                 catch
                 {
-                    this.currentDocument = new JalviVan.Core.Document();
+                    this.currentDocument = new BizDraw.Core.Document();
                     this.currentDocument.filename = "";
                     this.CloseDocument();
                     return;
@@ -261,17 +255,17 @@ namespace JalviVan.Controls
             {
                 if (File.Exists(this.filepath + "\\" + "BEprj.tft"))
                 {
-                    this.currentDocument = DocumentManager.Load(this.filepath + "\\" + "BEprj.tft");
+                    this.currentDocument = DocumentManager.Load(this.filepath + "\\" + "BEprj.tft", 0);
                 }
                 else
                 {
-                    this.currentDocument = new JalviVan.Core.Document();
+                    this.currentDocument = new BizDraw.Core.Document();
                     this.currentDocument.filename = "";
                 }
             }
             catch
             {
-                this.currentDocument = new JalviVan.Core.Document();
+                this.currentDocument = new BizDraw.Core.Document();
                 this.currentDocument.filename = "";
             }
             #endregion
@@ -594,7 +588,7 @@ namespace JalviVan.Controls
 
                 foreach (DrawObject obj in oldDoc.Items)
                 {
-                    if (obj.GetClassName() == "JalviVan.Objects.DrawRectangle")
+                    if (obj.GetClassName() == "BizDraw.Objects.DrawRectangle")
                     {
                         if ((OldWidth != ((DrawRectangle)obj).ScreenSize.X) || OldHeight != ((DrawRectangle)obj).ScreenSize.Y)
                         {
@@ -630,7 +624,7 @@ namespace JalviVan.Controls
 
                 foreach (DrawObject obj in oldDoc.Items)
                 {
-                    if (obj.GetClassName() == "JalviVan.Objects.DrawRectangle")
+                    if (obj.GetClassName() == "BizDraw.Objects.DrawRectangle")
                     {
                         if ((OldWidth != ((DrawRectangle)obj).ScreenSize.X) || OldHeight != ((DrawRectangle)obj).ScreenSize.Y)
                         {
@@ -864,7 +858,7 @@ namespace JalviVan.Controls
             tempeditor.Document.UAlign = Document.TUAlignment.Bottom;
             Refresh();
         }
-        private void CheckProperty(JalviVan.Objects.DrawRectangle target)
+        private void CheckProperty(BizDraw.Objects.DrawRectangle target)
         {
         }
 

@@ -2,17 +2,17 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JalviVan.ConfigShow;
-using JalviVan.ComDataGrid;
-using JalviVan.ConfigInput;
-using JalviVan.Objects;
+using BizDraw.ConfigShow;
+using BizDraw.ComDataGrid;
+using BizDraw.ConfigInput;
+using BizDraw.Objects;
 
-namespace JalviVan.Controls
+namespace BizDraw.Controls
 {
     public class frm_BaseApply : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         internal TDocumentSpace FDocSpace = null;
-        internal JalviVan.Objects.DrawRectangle o = null;
+        internal BizDraw.Objects.DrawRectangle o = null;
         private int CurrImgIndex = 0;
         private PageSet FPageSet;
         private ClassLanguage classlanguage = new ClassLanguage();
@@ -111,7 +111,7 @@ namespace JalviVan.Controls
             this.SP_Address = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.Var_Address = new System.Windows.Forms.TextBox();
-            this.com_Datawindow = new JalviVan.ComDataGrid.DataWindow();
+            this.com_Datawindow = new BizDraw.ComDataGrid.DataWindow();
             this.Ed_Varms = new System.Windows.Forms.TextBox();
             this.TxtSP = new System.Windows.Forms.TextBox();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -305,7 +305,7 @@ namespace JalviVan.Controls
         private System.Windows.Forms.TextBox SP_Address;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox Var_Address;
-        public JalviVan.ComDataGrid.DataWindow com_Datawindow;
+        public BizDraw.ComDataGrid.DataWindow com_Datawindow;
         private System.Windows.Forms.TextBox Ed_Varms;
         private System.Windows.Forms.TextBox TxtSP;
         private System.Windows.Forms.Panel panel1;

@@ -1,4 +1,4 @@
-namespace JalviVan.Controls
+namespace BizDraw.Controls
 {
     partial class frm_SliderSet
     {
@@ -62,7 +62,7 @@ namespace JalviVan.Controls
             this.label2 = new System.Windows.Forms.Label();
             this.label15 = new System.Windows.Forms.Label();
             this.numericUpDown6 = new System.Windows.Forms.NumericUpDown();
-            this.com_Datawindow = new JalviVan.ComDataGrid.DataWindow();
+            this.com_Datawindow = new BizDraw.ComDataGrid.DataWindow();
             ((System.ComponentModel.ISupportInitialize)(this.ICO_ID)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.S_ScaleValue)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ICO_Position)).BeginInit();
@@ -367,7 +367,7 @@ namespace JalviVan.Controls
             this.button1.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(64, 64, 64);
             this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button1.ForeColor = System.Drawing.Color.FromArgb(219, 219, 219);
-            this.button1.Image = global::JalviVan.Properties.Resources.add;
+            this.button1.Image = global::BizDraw.Properties.Resources.add;
             this.button1.Location = new System.Drawing.Point(131, 205);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(45, 23);
@@ -732,7 +732,7 @@ namespace JalviVan.Controls
         internal System.Windows.Forms.ComboBox comboBox2;
         internal System.Windows.Forms.NumericUpDown numericUpDown4;
         private System.Windows.Forms.Label label11;
-        public JalviVan.ComDataGrid.DataWindow com_Datawindow;
+        public BizDraw.ComDataGrid.DataWindow com_Datawindow;
         private System.Windows.Forms.TextBox Ed_Varms;
         private System.Windows.Forms.ComboBox Comb_Iconfile;
         private System.Windows.Forms.Button button1;

@@ -4,11 +4,10 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using JalviVan.Motion;
-using JalviVan.ConfigShow;
+using BizDraw.ConfigShow;
 
 
-namespace JalviVan.Controls
+namespace BizDraw.Controls
 {
     public partial class frm_SliderSet : DockContent
     {
@@ -242,7 +241,7 @@ namespace JalviVan.Controls
 
         private void numericUpDown6_ValueChanged(object sender, EventArgs e)
         {
-            ((JalviVan.ConfigShow.ShowBase)(o.configObject)).DataConfig = numericUpDown6.Value.ToString();
+            ((BizDraw.ConfigShow.ShowBase)(o.configObject)).DataConfig = numericUpDown6.Value.ToString();
         }
 
         private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)

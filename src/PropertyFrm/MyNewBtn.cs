@@ -79,9 +79,12 @@ namespace BizDraw.PropertyFrm
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            // Nothing is painted, caption included, until an image is set, because base.OnPaint is
-            // never called.
-            if (imageShow != null)
+            // Without an image the Label paints its caption itself.
+            if (imageShow == null)
+            {
+                base.OnPaint(e);
+            }
+            else
             {
                 // The image is scaled into a 64 by 64 box centred across the width, 4 pixels from
                 // the top; for a width of 72 the box starts at x = 4.

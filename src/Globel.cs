@@ -77,7 +77,7 @@ namespace BizDraw
 
         private static string TerminalIni
         {
-            get { return Application.StartupPath + "\\Config\\Terminal.ini"; }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Terminal.ini"); }
         }
 
         public static void ReadComSet()

@@ -64,6 +64,7 @@ namespace BizDraw.Core
 			this._PageParamList = new List<PageParam>();
 			this._items.SelectedObjectChanged += new System.EventHandler(this._items_SelectedObjectChanged);
 			this._items.MutiSelectedChanged += new System.EventHandler(this._items_MutiSelectedChanged); 
+			this._items.ClickObjectChanged += new System.EventHandler(this._items_ClickObjectChanged);
 
 			_Backitems = new Composite("0");
 			this._items.parentDocument=this;
@@ -76,6 +77,8 @@ namespace BizDraw.Core
             this._items.MutiSelectedChanged -= new System.EventHandler(this._items_MutiSelectedChanged);
 			this._items.SelectedObjectChanged+=new System.EventHandler(this._items_SelectedObjectChanged);
 			this._items.MutiSelectedChanged += new System.EventHandler(this._items_MutiSelectedChanged);
+			this._items.ClickObjectChanged -= new System.EventHandler(this._items_ClickObjectChanged);
+			this._items.ClickObjectChanged += new System.EventHandler(this._items_ClickObjectChanged);
 		}
 
         public void MutiSelectedChange(object sender, System.EventArgs e)
@@ -701,7 +704,10 @@ namespace BizDraw.Core
 				}
 				if (o.GetClassName()=="BizDraw.Objects.DrawPolygon")
 				{
-					return;
+					DrawPolygon dpolygon = (DrawPolygon)o.Clone();
+					dpolygon.Move(20,20);
+					dpolygon.SetSelectedState(true);
+					Items.Add(dpolygon);
 				}
 				if (o.GetClassName()=="BizDraw.Objects.DrawEllipse")
 				{
@@ -1220,7 +1226,7 @@ namespace BizDraw.Core
 	        YCenter = 7,
 	        SizeEqual = 8
         };
-        private TUAlignment _uAlign;
+        private TUAlignment _uAlign = TUAlignment.None;
 
         private int _showtype;
 	} 

@@ -153,7 +153,7 @@ namespace BizDraw.IO
 		public static void Save( BizDraw.Core.Document doc, string fileName )
 		{
 			BinaryFormatter bf = new BinaryFormatter();
-			FileStream fs = File.Open( fileName, FileMode.OpenOrCreate );			
+			FileStream fs = File.Open( fileName, FileMode.Create );			
 			bf.Serialize(fs, doc);
 
 			byte[] data = new byte[fs.Length];

@@ -151,13 +151,14 @@ namespace BizDraw.Objects
         void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
         {
             GetObjectData(info, context);
+            info.AddValue("EllipseDisMode", _DisMode);
         }
 
         #endregion
         public DrawEllipse(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
-
+            _DisMode = (TDismode)info.GetValue("EllipseDisMode", typeof(TDismode));
         }
     }
 }

@@ -247,6 +247,8 @@ namespace BizDraw.Objects
             info.AddValue("PenWidth", this.PenWidth);
             info.AddValue("Color", this.Color);
             info.AddValue("Dismode",         this.DisMode);
+            info.AddValue("BColor", this.BColor);
+            info.AddValue("PointNumber", this.PointNumber);
         }
         /// <summary>
         /// 指定描绘类所支持的序列化构造函数
@@ -255,11 +257,14 @@ namespace BizDraw.Objects
         /// <param name="context">目标序列化和描绘类序列化的上下文环境（状态）</param>
         public DrawFillEllipse(SerializationInfo info, StreamingContext context) : this()
         {
+            // DisMode first: its setter resets Color and PenWidth.
+            this.DisMode = (DrawFillEllipse.TDismode)info.GetValue("Dismode",         
+                typeof(DrawFillEllipse.TDismode));
             this.Rectangle = (Rectangle)info.GetValue("Rectangle", typeof(Rectangle));
             this.PenWidth = info.GetInt32("PenWidth");
             this.Color = (System.Drawing.Color)info.GetValue("Color", typeof(System.Drawing.Color));
-            this.DisMode = (DrawFillEllipse.TDismode)info.GetValue("Dismode",         
-                typeof(DrawFillEllipse.TDismode));
+            this.BColor = (System.Drawing.Color)info.GetValue("BColor", typeof(System.Drawing.Color));
+            this.PointNumber = info.GetInt32("PointNumber");
         }
 
         /// <summary>

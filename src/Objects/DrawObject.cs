@@ -441,11 +441,15 @@ namespace BizDraw.Objects
 
 		/// <summary>
 		/// MemberwiseClone makes a shallow copy, so the clone shares Parent, the ConfigObject
-		/// reference, the cached globalizedProps and the event subscriber lists.
+		/// reference and the cached globalizedProps; it carries no event subscribers.
 		/// </summary>
 		public virtual object Clone()
 		{
-			return this.MemberwiseClone();
+			DrawObject o = (DrawObject)this.MemberwiseClone();
+			o.SelectChanged = null;
+			o.MutiSelected = null;
+			o.ClickChanged = null;
+			return o;
 		}
 
 		#endregion

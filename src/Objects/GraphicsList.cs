@@ -74,6 +74,9 @@ namespace BizDraw.Objects
         internal void PrepareObject(DrawObject item)
         {
             item.Parent = this;
+            item.SelectChanged -= new EventHandler(item_SelectChanged);
+            item.ClickChanged -= new EventHandler(item_ClickChanged);
+            item.MutiSelected -= new EventHandler(item_MutiSelected);
             item.SelectChanged += new EventHandler(item_SelectChanged);
             item.ClickChanged += new EventHandler(item_ClickChanged);
             item.MutiSelected += new EventHandler(item_MutiSelected);

@@ -51,14 +51,14 @@ namespace BizDraw
         #region 工程路径
         public static string PrjFilePath = "";
         public static string ProjectPath = "";
-        /// <summary>The output folder of the screen files, with a separator on both sides.</summary>
-        public static string ProjectPathName = "\\DWIN_SET\\";
+        /// <summary>The output folder of the screen files (named in TDocumentSpaceForm.String_23), with a separator on both sides.</summary>
+        public static string ProjectPathName = "\\DWINSET\\";
         /// <summary>The output folder's bare name.</summary>
-        public static string ProjectPathName_Simple = "DWIN_SET";
-        /// <summary>Touch-control file, joined to the output folder.</summary>
-        public static string FileName_13 = "\\13TouchFile.bin";
-        /// <summary>Display-variable file, joined to the output folder.</summary>
-        public static string FileName_14 = "\\14ShowFile.bin";
+        public static string ProjectPathName_Simple = "DWINSET";
+        /// <summary>Touch-control file, joined to the output folder (the help text's 13.bin).</summary>
+        public static string FileName_13 = "\\13.bin";
+        /// <summary>Display-variable file, joined to the output folder (the help text's 14.bin).</summary>
+        public static string FileName_14 = "\\14.bin";
         /// <summary>0: project and 14 files are XOR-coded.</summary>
         public static int Project_Custom = 0;
         public static ushort VarCount = 64;

@@ -31,19 +31,14 @@ namespace BizDraw.Controls
     public partial class TDocumentSpace : UserControl
     {
         #region Win32 API函数声明
-        [DllImport("kernel32.dll", EntryPoint = "GetPrivateProfileString")]
-        public static extern int GetPrivateProfileString(string segName, string keyName, string sDefault, StringBuilder buffer, int nSize, string fileName);
-        [DllImport("kernel32.dll", EntryPoint = "GetPrivateProfileSection")]
-        public static extern int GetPrivateProfileSection(string segName, StringBuilder buffer, int nSize, string fileName);
-        [DllImport("kernel32.dll", EntryPoint = "WritePrivateProfileSection")]
-        public static extern int WritePrivateProfileSection(string segName, string sValue, string fileName);
-        [DllImport("kernel32.dll", EntryPoint = "WritePrivateProfileString")]
-        public static extern int WritePrivateProfileString(string segName, string keyName, string sValue, string fileName);
-        [DllImport("kernel32.dll", EntryPoint = "GetPrivateProfileSectionNamesA")]
-        public static extern int GetPrivateProfileSectionNamesA(byte[] buffer, int iLen, string fileName);
+        // The profile functions are managed (ClassINI), so they also run on Mono.
+        public static int GetPrivateProfileString(string segName, string keyName, string sDefault, StringBuilder buffer, int nSize, string fileName) => ClassINI.GetPrivateProfileString(segName, keyName, sDefault, buffer, nSize, fileName);
+        public static int GetPrivateProfileSection(string segName, StringBuilder buffer, int nSize, string fileName) => ClassINI.GetPrivateProfileSection(segName, buffer, nSize, fileName);
+        public static int WritePrivateProfileSection(string segName, string sValue, string fileName) => ClassINI.WritePrivateProfileSection(segName, sValue, fileName);
+        public static int WritePrivateProfileString(string segName, string keyName, string sValue, string fileName) => ClassINI.WritePrivateProfileString(segName, keyName, sValue, fileName);
+        public static int GetPrivateProfileSectionNamesA(byte[] buffer, int iLen, string fileName) => ClassINI.GetPrivateProfileSectionNamesA(buffer, iLen, fileName);
         //找返回整数的
-        [DllImport("kernel32.dll")]
-        private static extern int GetPrivateProfileInt(string section, string key, int def, string filePath);
+        private static int GetPrivateProfileInt(string section, string key, int def, string filePath) => ClassINI.GetPrivateProfileInt(section, key, def, filePath);
         [DllImport("user32.dll", EntryPoint = "SendMessageA")]
 
         private static extern int SendMessage(IntPtr hwnd, int wMsg, IntPtr wParam, ref COPYDATASTRUCT lParam);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO.Ports;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BizDraw.Controls;
 using BizDraw.Serial;
@@ -24,8 +23,7 @@ namespace BizDraw
             public byte[] FontData;
         }
 
-        [DllImport("kernel32.dll", EntryPoint = "GetTickCount")]
-        private static extern UInt32 GetTickCount();
+        private static UInt32 GetTickCount() => (UInt32)Environment.TickCount;
 
         private static void Delay(UInt32 ms)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Threading;
 using BizDraw.ConfigShow;
@@ -14,8 +13,7 @@ namespace BizDraw.Serial
         public event DelayEvent SerialDelay;
         public event AcceptData SerialAcceptData;
 
-        [DllImport("kernel32.dll")]
-        private static extern uint GetTickCount();
+        private static uint GetTickCount() => (uint)Environment.TickCount;
 
 
         #region 构造single

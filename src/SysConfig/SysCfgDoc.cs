@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using System.Runtime.InteropServices;
 using System.IO;
 
 
@@ -249,19 +248,14 @@ namespace BizDraw.SysConfig
             }
 
         }
-        [DllImport("kernel32.dll")]
-        public static extern int GetPrivateProfileString(string segName, string keyName, string sDefault, StringBuilder buffer, int nSize, string fileName);
-        [DllImport("kernel32.dll")]
-        public static extern int GetPrivateProfileSection(string segName, StringBuilder buffer, int nSize, string fileName);
-        [DllImport("kernel32.dll")]
-        public static extern int WritePrivateProfileSection(string segName, string sValue, string fileName);
+        public static int GetPrivateProfileString(string segName, string keyName, string sDefault, StringBuilder buffer, int nSize, string fileName) => ClassINI.GetPrivateProfileString(segName, keyName, sDefault, buffer, nSize, fileName);
+        public static int GetPrivateProfileSection(string segName, StringBuilder buffer, int nSize, string fileName) => ClassINI.GetPrivateProfileSection(segName, buffer, nSize, fileName);
+        public static int WritePrivateProfileSection(string segName, string sValue, string fileName) => ClassINI.WritePrivateProfileSection(segName, sValue, fileName);
 
-        [DllImport("kernel32.dll")]
-        public static extern int WritePrivateProfileString(string segName, string keyName, string sValue, string fileName);
+        public static int WritePrivateProfileString(string segName, string keyName, string sValue, string fileName) => ClassINI.WritePrivateProfileString(segName, keyName, sValue, fileName);
 
 
-        [DllImport("kernel32.dll")]
-        public static extern int GetPrivateProfileSectionNamesA(byte[] buffer, int iLen, string fileName);
+        public static int GetPrivateProfileSectionNamesA(byte[] buffer, int iLen, string fileName) => ClassINI.GetPrivateProfileSectionNamesA(buffer, iLen, fileName);
 
         public void Open()
         {
@@ -319,6 +313,9 @@ namespace BizDraw.SysConfig
                                         break;
                                     case "RA":
                                         RA = splits[1];
+                                        break;
+                                    case "RC":
+                                        RC = splits[1];
                                         break;
                                 }
                             }

@@ -44,7 +44,7 @@ namespace BizDraw.Tests
         [Fact]
         public void ShowsTabsAndBuiltInCaptions()
         {
-            Assert.Equal(new[] { "文件", "常用控件", "图标显示", "文本显示 ", "图形显示", "触控控件", "显示布局", "设置", "显示", "新建", "导入", "调试助手" },
+            Assert.Equal(new[] { "文件", "常用控件", "图标显示", "文本显示", "图形显示", "触控控件", "显示布局", "设置", "显示", "新建", "导入", "调试助手" },
                 Captions("myButton1", "myButton62", "btnDebug"));
         }
 

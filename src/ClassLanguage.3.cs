@@ -134,8 +134,8 @@ namespace BizDraw {
 		/// <summary>
 		/// Reads the synchronous-return dialog's texts from the K_DO_RETForm section. groupBox3,
 		/// groupBox4 and groupBox5 caption the first press, the held press and the release. Each
-		/// group has its own data-length and mode labels (label7/label4, label8/label11,
-		/// label12/label15). Their defaults are identical, but their keys are separate, so a
+		/// group has its own data-length, mode and initial-value labels (label7/label4/label20,
+		/// label8/label11/label18, label12/label15/label17). Their defaults are identical, but their keys are separate, so a
 		/// translation can word them differently.
 		/// </summary>
 		public void change_language_K_DO_RETForm(){
@@ -152,6 +152,9 @@ namespace BizDraw {
 		myK_DO_RETForm.groupBox3=ClassINI.GetIniKeyValue("K_DO_RETForm", "groupBox3 ", "第一次按压");
 		myK_DO_RETForm.label7=ClassINI.GetIniKeyValue("K_DO_RETForm", "label7 ", "数据长度");
 		myK_DO_RETForm.label4=ClassINI.GetIniKeyValue("K_DO_RETForm", "label4 ", "模式");
+		myK_DO_RETForm.label20=ClassINI.GetIniKeyValue("K_DO_RETForm", "label20 ", "初值");
+		myK_DO_RETForm.label18=ClassINI.GetIniKeyValue("K_DO_RETForm", "label18 ", "初值");
+		myK_DO_RETForm.label17=ClassINI.GetIniKeyValue("K_DO_RETForm", "label17 ", "初值");
 		// checkNext, label1 and button1 carry the page-switch texts. The dialog title goes to Text
 		// here rather than to TabText as in the ICONRotate and IncAdjustForm sections.
 		myK_DO_RETForm.checkNext=ClassINI.GetIniKeyValue("K_DO_RETForm", "checkNext ", "不进行页面切换");

@@ -1,5 +1,5 @@
 /*
- * Seventeen strings for one dialog, covering labels, buttons, group boxes, checkBox2, checkNext
+ * Twenty strings for one dialog, covering labels, buttons, group boxes, checkBox2, checkNext
  * and Text, all null in a default instance.
  */
 namespace BizDraw
@@ -19,6 +19,9 @@ namespace BizDraw
         public string groupBox3;
         public string label7;
         public string label4;
+        public string label20;
+        public string label18;
+        public string label17;
         public string checkNext;
         public string label1;
         public string button1;

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace BizDraw.Tests
 {
+    [Collection("Language files")]
     public class IniTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "initest_" + Guid.NewGuid().ToString("N"));

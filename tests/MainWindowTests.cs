@@ -7,9 +7,10 @@ using Xunit;
 
 namespace BizDraw.Tests
 {
+    [Collection("Language files")]
     public class MainWindowTests
     {
-        static string[] Captions(params string[] names)
+        internal static string[] Captions(params string[] names)
         {
             string[] result = null;
             Exception error = null;

@@ -58,12 +58,12 @@ namespace BizDraw.Controls
                 }
                 else
                 {
-                    label1.Text = "描述指针(SP)";
+                    label1.Text = "SP";
                     label2.Text = "VP(0x)";
                     label4.Text = "SP(0x)";
                     label16.Text = "Name";
 
-                    groupBox2.Text = "变量显示区域";
+                    groupBox2.Text = "Variable display area";
         
                     this.TabText = "Brightness";
 

@@ -831,12 +831,9 @@ namespace BizDraw.Controls
             this.label1.Text = this.classlanguage.myK_DO_RETForm.label1;
             this.button1.Text = this.classlanguage.myK_DO_RETForm.button1;
             this.Text = this.classlanguage.myK_DO_RETForm.Text;
-            if (str2 == "English")
-            {
-                this.label17.Text = "ini val";
-                this.label18.Text = "ini val";
-                this.label20.Text = "ini val";
-            }
+            this.label17.Text = this.classlanguage.myK_DO_RETForm.label17;
+            this.label18.Text = this.classlanguage.myK_DO_RETForm.label18;
+            this.label20.Text = this.classlanguage.myK_DO_RETForm.label20;
         }
 
         private void textBox3_KeyDown(object sender, KeyEventArgs e)

@@ -51,6 +51,7 @@ namespace BizDraw.ConfigShow
                 Color = info.GetUInt16(SCoLor);
                 Lib_Id = info.GetByte("Lib_Id");
                 AUTO_COM_En = info.GetByte(SEn);
+                Byte_Num = info.GetByte(SBYTE_NUM);
                 String_Code = info.GetString(SSTR);
                 VarDis_Positon = Var_Position.X.ToString() + "," + Var_Position.Y.ToString();
                 VarDis_Positon1 = Var_Position1.X.ToString() + "," + Var_Position1.Y.ToString();
@@ -253,7 +254,7 @@ namespace BizDraw.ConfigShow
             if (!string.IsNullOrEmpty(String_Code))
             {
                 ushort _result;
-                for (int i = 0; i + 1 < String_Code.Length; i++)
+                for (int i = 0; i + 1 < String_Code.Length && _byteadder < 32; i++)
                 {
                     if (ushort.TryParse((String_Code[i].ToString() + String_Code[i + 1].ToString()).ToString(), NumberStyles.HexNumber, null, out _result))
                     {
@@ -274,6 +275,7 @@ namespace BizDraw.ConfigShow
             _Var_Position.X = x1;
             _Var_Position.Y = y1;
             Var_Position1 = _Var_Position;
+            Var_Position = _Var_Position;
             x1 = (ushort)((bt[14] << 8) + (bt[15]));
             y1 = (ushort)((bt[16] << 8) + (bt[17]));
             _Var_Position.X = x1;

@@ -267,6 +267,7 @@ namespace BizDraw.ConfigShow
             Icon_Source = bt[14];
             Icon_lib = bt[15];
             Icon_ID = (UInt16)((bt[16] << 8) + bt[17]);
+            VarStrPoint = Var_Point.ToString("X4");
         }
         public override ShowBase Clone()
         {

@@ -361,7 +361,6 @@ SerializationInfo info, StreamingContext context)
             Width = (UInt16)((bt[12] << 8) + (bt[13]));
             Height = (UInt16)((bt[14] << 8) + (bt[15]));
 
-            Display_EN = bt[20];
             Camera_ID = bt[21];
             Light = (byte)(bt[22] >> 7);
             Mirror = (byte)((bt[22] >> 6) & 0x01);
@@ -372,7 +371,7 @@ SerializationInfo info, StreamingContext context)
             }
             else
             {
-                AdjustMode = (byte)bt[23];
+                AdjustMode = 1;
                 Light_Set = (byte)bt[23];
             }
             Resolution = bt[24];
@@ -388,6 +387,7 @@ SerializationInfo info, StreamingContext context)
 
             return new CameraShow{
                  Display_EN = Display_EN, Camera_ID = Camera_ID,
+                Desc_Point = Desc_Point, VarDescAddress = VarDescAddress, Var_Name = Var_Name, Var_MS = Var_MS,
                 ShowPosition = ShowPosition,
                 Width = Width, Height = Height,
                 Light = Light,
@@ -408,6 +408,7 @@ SerializationInfo info, StreamingContext context)
 
             return new CameraShow
             {
+                Desc_Point = Desc_Point, VarDescAddress = VarDescAddress, Var_Name = Var_Name, Var_MS = Var_MS,
                 Display_EN = Display_EN,
                 Camera_ID = Camera_ID,
                 ShowPosition = ShowPosition,
@@ -422,7 +423,7 @@ SerializationInfo info, StreamingContext context)
                 Resolution = Resolution,
                 DisplayScale = DisplayScale,
 
-                VP_Image = VP_Image
+                VP_Image = ushort.TryParse(VarAdder, System.Globalization.NumberStyles.HexNumber, null, out ushort vp) ? vp : VP_Image
             };
         }
         #endregion

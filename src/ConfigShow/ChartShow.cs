@@ -487,6 +487,8 @@ namespace BizDraw.ConfigShow
             _txt.DataLen = this.DataLen;
             _txt.ColorMode = this.ColorMode;
             _txt.TxtColorVP = this.TxtColorVP;
+            _txt.Display_Mode = this.Display_Mode;
+            _txt.ColorVP = this.ColorVP;
             return _txt;
         }
 
@@ -517,6 +519,8 @@ namespace BizDraw.ConfigShow
             _txt.DataLen = this.DataLen;
             _txt.ColorMode = this.ColorMode;
             _txt.TxtColorVP = this.TxtColorVP;
+            _txt.Display_Mode = this.Display_Mode;
+            _txt.ColorVP = this.ColorVP;
             return _txt;
         }
 

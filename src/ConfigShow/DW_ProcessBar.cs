@@ -200,6 +200,8 @@ namespace BizDraw.ConfigShow
          public DW_ProcessBar(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
              : base(info, context)
          {
+             try
+             {
              Var_Point = info.GetUInt16("Var_Point");
              VarStrPoint = Var_Point.ToString("X4");
              Var_Position = (Cpoint)info.GetValue("Var_Position", typeof(Cpoint));
@@ -226,6 +228,8 @@ namespace BizDraw.ConfigShow
              IsFillBack = info.GetBoolean("IsFillBack");
              VP_RT = info.GetUInt16("VP_RT");
              VP_RT_s = VP_RT.ToString("X4");
+             }
+             catch { }
          }
          public override void GetObjectData(SerializationInfo info, StreamingContext context)
          {
@@ -360,7 +364,7 @@ namespace BizDraw.ConfigShow
              DW_ProcessBar bi = new DW_ProcessBar();
              bi.Var_Point = Var_Point;
              bi.Var_Position = Var_Position;
-             bi.VarStrPoint = VarStrPoint;
+             bi.VarStrPoint = VarAdder;
              bi.VarDescAddress = this.VarDescAddress;
              bi.BorderColor = BorderColor;
              bi.ForeColor = ForeColor;

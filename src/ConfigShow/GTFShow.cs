@@ -402,7 +402,7 @@ namespace BizDraw.ConfigShow
         }
 
         /// <summary>
-        /// Produces the same copy as Clone(); keep this initializer list identical to that one.
+        /// Produces the same copy as Clone(), with VarAdder as the new address.
         /// </summary>
         public override ShowBase Clone(string VarAdder)
         {
@@ -419,7 +419,8 @@ namespace BizDraw.ConfigShow
                 Desc_Point = this.Desc_Point,
                 GTF_Reload = this.GTF_Reload,
                 ico_recover = this.ico_recover,
-                duiqi = this.duiqi
+                duiqi = this.duiqi,
+                VarStrPoint = VarAdder
             };
 
             return other;

@@ -337,10 +337,10 @@ namespace BizDraw.ConfigShow
         {
             base.CreatFromByte(bt);
             Var_Point = (ushort)((bt[6] << 8) + bt[7]);
-            Icon_lib = Data[8];
-            Mode = Data[9];
-            Filter_Set = Data[10];
-            Move_Mode = Data[11];
+            Icon_lib = bt[8];
+            Mode = bt[9];
+            Filter_Set = bt[10];
+            Move_Mode = bt[11];
             ICON_ID = (ushort)((bt[12] << 8) + bt[13]);
             ushort x = (ushort)((bt[14] << 8) + bt[15]);
             ushort y = (ushort)((bt[16] << 8) + bt[17]);

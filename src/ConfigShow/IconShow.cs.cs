@@ -462,6 +462,7 @@ namespace BizDraw.ConfigShow
             newobj.ICONLight = ICONLight;
             newobj.BackLight = BackLight;
             newobj.Filter_Set = Filter_Set;
+            newobj.IsShowOnPopMenu = IsShowOnPopMenu;
             return newobj;
         }
 
@@ -494,6 +495,7 @@ namespace BizDraw.ConfigShow
             newobj.ICONLight = ICONLight;
             newobj.BackLight = BackLight;
             newobj.Filter_Set = Filter_Set;
+            newobj.IsShowOnPopMenu = IsShowOnPopMenu;
             return newobj;
         }
     }

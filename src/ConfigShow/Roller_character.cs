@@ -586,40 +586,40 @@ namespace BizDraw.ConfigShow
 		{
 			base.CreatFromByte(bt);
 			Var_Point = (ushort)((bt[6]<<8) + bt[7]);
-			dataType = (byte)(Data[8] >> 4);
-			dataLine = (byte)((Data[8] & 0x0f) *2 + 1);
+			dataType = (byte)(bt[8] >> 4);
+			dataLine = (byte)((bt[8] & 0x0f) *2 + 1);
 			if (dataType == 15)
 			{
-				charLen = Data[9];
+				charLen = bt[9];
 				VPString = (ushort)((bt[10]<<8) + bt[11]);
 				VPStringPoint = VPString.ToString("X4");
 			}
 			else
 			{
-				NUM_I = (byte)(Data[9] >> 4);
-				NUM_F = (byte)(Data[9] & 0x0f);
+				NUM_I = (byte)(bt[9] >> 4);
+				NUM_F = (byte)(bt[9] & 0x0f);
 				dataGap = (ushort)((bt[10]<<8) + bt[11]);
 			}
 			V_Min = (short)((bt[12]<<8) + bt[13]);
 			V_Max = (short)((bt[14]<<8) + bt[15]);
-			Duiqi_Type = (byte)(Data[16] & 0x03);
-			Display_BK = (byte)((Data[16] >> 2) & 0x01);
-			Display_Add_Mode = (byte)((Data[16] >> 3) & 0x01);
-			Display_0_Mode = (byte)((Data[16] >> 7) & 0x01);
-			Font_Set0 = (byte)((Data[16] >> 4) & 0x07);
+			Duiqi_Type = (byte)(bt[16] & 0x03);
+			Display_BK = (byte)((bt[16] >> 2) & 0x01);
+			Display_Add_Mode = (byte)((bt[16] >> 3) & 0x01);
+			Display_0_Mode = (byte)((bt[16] >> 7) & 0x01);
+			Font_Set0 = (byte)((bt[16] >> 4) & 0x07);
 			Speed_Set = (byte)(bt[17] & 0x3F);
 			Data_changeSpeed = (byte)(bt[17] >> 6);
 			Font_ID = (ushort)((bt[18]<<8) + bt[19]);
-			Line_Gap0 = (byte)(Data[24]);
-			Line_Gap1 = (byte)(Data[25]);
-			Line_Gap2 = (byte)(Data[26]);
-			Line_Gap3 = (byte)(Data[27]);
+			Line_Gap0 = (byte)(bt[24]);
+			Line_Gap1 = (byte)(bt[25]);
+			Line_Gap2 = (byte)(bt[26]);
+			Line_Gap3 = (byte)(bt[27]);
 			DIM1 = (byte)(bt[28]);
 			Line_Height0 = (byte)(bt[29]);
-			Font_1 = (byte)(Data[30]>>4);
-			Font_2 = (byte)(Data[30]&0x07);
-			Font_3 = (byte)(Data[31]>>4);
-			Font_4 = (byte)(Data[31]&0x07);
+			Font_1 = (byte)(bt[30]>>4);
+			Font_2 = (byte)(bt[30]&0x07);
+			Font_3 = (byte)(bt[31]>>4);
+			Font_4 = (byte)(bt[31]&0x07);
 		}
 		public override ShowBase Clone()
 		{
@@ -627,7 +627,7 @@ namespace BizDraw.ConfigShow
 		}
 		public override ShowBase Clone(string VarAdder)
 		{
-			return new Roller_character() {Var_Point = Var_Point ,Var_Position = Var_Position ,Var_Position1 = Var_Position1 ,Var_Position2  = Var_Position2  ,V_Min  = V_Min  ,V_Max  = V_Max  ,NUM_I  = NUM_I  ,NUM_F  = NUM_F  ,dataType  = dataType  ,dataLine  = dataLine  ,chType  = chType  ,charLen  = charLen  ,VPString = VPString ,Display_0_Mode  = Display_0_Mode  ,Display_Add_Mode  = Display_Add_Mode  ,Display_BK  = Display_BK  ,Roller_Type  = Roller_Type  ,Duiqi_Type  = Duiqi_Type  ,Speed_Set  = Speed_Set  ,Font_ID  = Font_ID  ,Line_Height0  = Line_Height0  ,Line_Height1  = Line_Height1  ,DIM1  = DIM1  ,VarStrPoint = Var_Point.ToString("X4") ,VPStringPoint = VPString.ToString("X4") ,Var_MS = Var_MS ,Var_Name = Var_Name ,Desc_Point = Desc_Point ,VarDescAddress = VarDescAddress ,Font_Set0  = Font_Set0  ,Font_Set01  = Font_Set01  ,Font_Set1  = Font_Set1  ,Line_Gap0  = Line_Gap0  ,Line_Gap1  = Line_Gap1  ,Line_Gap2  = Line_Gap2  ,Line_Gap3  = Line_Gap3  ,Font_1  = Font_1  ,Font_2  = Font_2  ,Font_3  = Font_3  ,Font_4  = Font_4  ,dataGap  = dataGap  ,Data_changeSpeed  = Data_changeSpeed  };
+			return new Roller_character() {Var_Point = Var_Point ,Var_Position = Var_Position ,Var_Position1 = Var_Position1 ,Var_Position2  = Var_Position2  ,V_Min  = V_Min  ,V_Max  = V_Max  ,NUM_I  = NUM_I  ,NUM_F  = NUM_F  ,dataType  = dataType  ,dataLine  = dataLine  ,chType  = chType  ,charLen  = charLen  ,VPString = VPString ,Display_0_Mode  = Display_0_Mode  ,Display_Add_Mode  = Display_Add_Mode  ,Display_BK  = Display_BK  ,Roller_Type  = Roller_Type  ,Duiqi_Type  = Duiqi_Type  ,Speed_Set  = Speed_Set  ,Font_ID  = Font_ID  ,Line_Height0  = Line_Height0  ,Line_Height1  = Line_Height1  ,DIM1  = DIM1  ,VarStrPoint = VarAdder ,VPStringPoint = VPString.ToString("X4") ,Var_MS = Var_MS ,Var_Name = Var_Name ,Desc_Point = Desc_Point ,VarDescAddress = VarDescAddress ,Font_Set0  = Font_Set0  ,Font_Set01  = Font_Set01  ,Font_Set1  = Font_Set1  ,Line_Gap0  = Line_Gap0  ,Line_Gap1  = Line_Gap1  ,Line_Gap2  = Line_Gap2  ,Line_Gap3  = Line_Gap3  ,Font_1  = Font_1  ,Font_2  = Font_2  ,Font_3  = Font_3  ,Font_4  = Font_4  ,dataGap  = dataGap  ,Data_changeSpeed  = Data_changeSpeed  };
 		}
 	}
 }

@@ -107,6 +107,7 @@ namespace BizDraw.ConfigShow
         }
         public virtual void GetData()
         {
+            Array.Clear(Data, 4, 28);
             Data[0] = (byte)(Id >> 8);
             Data[1] = (byte)Id;
             Data[2] = (byte)(Desc_Point >> 8);

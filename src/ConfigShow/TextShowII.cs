@@ -410,6 +410,7 @@ namespace BizDraw.ConfigShow
             c.VarDescAddress = VarDescAddress;
             c.DataConfig = DataConfig;
             c.DataLen = DataLen;      
+            c.Align = Align;
             return c;
         }
         public override ShowBase Clone(string VarAdder)
@@ -440,6 +441,7 @@ namespace BizDraw.ConfigShow
             c.VarStrPoint = VarAdder;
             c.DataConfig = DataConfig;
             c.DataLen = DataLen;   
+            c.Align = Align;
             return c;
         }
     }

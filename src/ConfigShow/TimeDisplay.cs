@@ -372,7 +372,7 @@ namespace BizDraw.ConfigShow
             if (!string.IsNullOrEmpty(String_Code))
             {
                 ushort aa = 0;
-                for (int i = 0; i + 1 < String_Code.Length; i++)
+                for (int i = 0; i + 1 < String_Code.Length && tmp < 32; i++)
                 {
                     if (UInt16.TryParse(String_Code[i].ToString()
                         + String_Code[i + 1].ToString()

@@ -293,6 +293,7 @@ namespace BizDraw.ConfigShow
             pt1.X = RegX;
             pt1.Y = RegY;
             this.Var_Position2 = pt1;
+            this.LightNess = (ushort)((bt[16] << 8) + bt[17]);
         }
 
 

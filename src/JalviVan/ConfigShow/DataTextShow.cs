@@ -101,6 +101,7 @@ namespace BizDraw.ConfigShow
             show.DataLen = this.DataLen;
             show.Modify = this.Modify;
             show.zeroDisplay = this.zeroDisplay;
+            show.IsShowOnPopMenu = this.IsShowOnPopMenu;
             return show;
         }
 
@@ -133,6 +134,7 @@ namespace BizDraw.ConfigShow
             show.DataLen = this.DataLen;
             show.Modify = this.Modify;
             show.zeroDisplay = this.zeroDisplay;
+            show.IsShowOnPopMenu = this.IsShowOnPopMenu;
             return show;
         }
 

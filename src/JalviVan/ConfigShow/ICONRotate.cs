@@ -251,8 +251,8 @@ namespace BizDraw.ConfigShow
             ICon_Yc = (ushort)((bt[12] << 8) + bt[13]);
             Xc = (ushort)((bt[14] << 8) + bt[15]);
             Yc = (ushort)((bt[16] << 8) + bt[17]);
-            V_Begain = ((bt[18] << 8) + bt[19]);
-            V_End = ((bt[20] << 8) + bt[21]);
+            V_Begain = (short)((bt[18] << 8) + bt[19]);
+            V_End = (short)((bt[20] << 8) + bt[21]);
             AL_Begain =(ushort)( (bt[22] << 8) + bt[23]);
             AL_End = (ushort)((bt[24] << 8) + bt[25]);
             VP_Mode = (bt[26] );

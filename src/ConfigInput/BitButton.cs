@@ -136,7 +136,7 @@ namespace BizDraw.ConfigInput
         {
             base.CreatFromStream(breader);
             this.Tp_Code = (UInt16)((breader[14] << 8) + breader[15]);
-            this.Var_Point = (UInt16)((breader[17] << 8) + breader[18]);
+            this.VarStrPoint = ((UInt16)((breader[17] << 8) + breader[18])).ToString("X4");
             this.Bit_Pos = breader[19];
             this.Adj_Mode = breader[20];
         }
@@ -182,7 +182,7 @@ namespace BizDraw.ConfigInput
                 Pic_Next = this.Pic_Next,
                 Pic_On = this.Pic_On,
                 Var_Point = this.Var_Point,
-                VarStrPoint = this.Var_Point.ToString("X4"),
+                VarStrPoint = VarAdder,
                 Bit_Pos = this.Bit_Pos,
                 Adj_Mode = this.Adj_Mode,
                 FEorFD = this.FEorFD

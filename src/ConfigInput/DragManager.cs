@@ -152,7 +152,7 @@ namespace BizDraw.ConfigInput
 
 
 
-        private UInt16 _Tp_Code;
+        private UInt16 _Tp_Code = 0xfe03;
         public override UInt16 Tp_Code
         {
             get { return _Tp_Code; }
@@ -171,7 +171,7 @@ namespace BizDraw.ConfigInput
             }
         }
 
-        private bool _FEorFD;
+        private bool _FEorFD = true;
         public bool FEorFD
         {
             get { return _FEorFD; }

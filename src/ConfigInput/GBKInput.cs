@@ -479,7 +479,7 @@ namespace BizDraw.ConfigInput
                 Area_KB_Positon = tmp;
             }
         }
-        ushort _Tp_Code;//= 0xfe06,0xFD06
+        ushort _Tp_Code = 0xfe06;//= 0xfe06,0xFD06
         /// <summary>
         /// 输入类别控制码
         /// </summary>
@@ -503,7 +503,7 @@ namespace BizDraw.ConfigInput
                 }
             }
         }
-        bool _FEorFD;
+        bool _FEorFD = true;
         /// <summary>
         /// true：控制码0xFE06；false：控制码0xFD06
         /// </summary>

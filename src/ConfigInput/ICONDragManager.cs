@@ -118,7 +118,7 @@ namespace BizDraw.ConfigInput
         public Int16 V_End { get; set; }     //结束值
         public UInt16 TP_Page_ID_ICON { get; set; }
         private byte[] TargetByte = new byte[32];
-        private UInt16 _Tp_Code;
+        private UInt16 _Tp_Code = 0xfe0c;
         public override ushort Tp_Code
         {
             get
@@ -139,7 +139,7 @@ namespace BizDraw.ConfigInput
                 }
             }
         }
-        private Boolean _FEorFD;
+        private Boolean _FEorFD = true;
         public Boolean FEorFD
         {
             get

@@ -22,8 +22,8 @@ namespace BizDraw.ConfigInput
 		/// </summary>
 		public byte FVP_Mode;
 
-		private ushort _Tp_Code;
-		private bool _FEorFD;
+		private ushort _Tp_Code = 0xFE02;
+		private bool _FEorFD = true;
 				
 		public override string Desc
 		{

@@ -41,8 +41,8 @@ namespace BizDraw.ConfigInput {
         private string _VarStrPoint;
         private string _KeyValue = "0";
         private string _FTDesc;
-        private ushort _Tp_Code;
-        private bool _FEorFD;
+        private ushort _Tp_Code = 0xFE05;
+        private bool _FEorFD = true;
         public string FTDesc {
             get {
                 return _FTDesc;

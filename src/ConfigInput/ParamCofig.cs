@@ -39,8 +39,8 @@ namespace BizDraw.ConfigInput
 
         private string _VarStrPoint;
         private string _KeyValue;
-        private UInt16 _Tp_Code;
-        private bool _FEorFD;
+        private UInt16 _Tp_Code = 0xFE07;
+        private bool _FEorFD = true;
         /// <summary>
         /// 构造函数
         /// </summary>
@@ -250,14 +250,14 @@ namespace BizDraw.ConfigInput
             string str = Data_pack;
             if (Data_pack.Length % 2 == 1)
             {
-                str = Data_pack.PadLeft(Data_pack.Length + 1);
+                str = Data_pack.PadLeft(Data_pack.Length + 1, '0');
             }
             // Each pair of hex characters becomes one byte: "0A1B" gives {0x0A, 0x1B}; a non-hex
             // pair makes Convert.ToByte throw FormatException.
-            byte[] barr = new byte[Data_pack.Length / 2];
-            for (int i = 0; i < Data_pack.Length / 2; i++)
+            byte[] barr = new byte[str.Length / 2];
+            for (int i = 0; i < str.Length / 2; i++)
             {
-                barr[i] = Convert.ToByte(Data_pack.Substring(2 * i, 2), 16);
+                barr[i] = Convert.ToByte(str.Substring(2 * i, 2), 16);
             }
             return barr;
         }

@@ -44,8 +44,8 @@ namespace BizDraw.ConfigInput
 		
 		private ushort _Menu_Position_Y;
 		private string _DisPosition;
-		private ushort _Tp_Code;
-		private bool _FEorFD;
+		private ushort _Tp_Code = 0xFE01;
+		private bool _FEorFD = true;
 		
 	    public override string Desc
 		{

@@ -31,8 +31,8 @@ namespace BizDraw.ConfigInput
         private string _VarStrPoint;
 
 
-        private ushort _Tp_Code;
-        private bool _FEorFD;
+        private ushort _Tp_Code = 0xFE09;
+        private bool _FEorFD = true;
         private Cpoint Cp = new Cpoint();
         public byte ConstByte = 0xFE;
 
@@ -301,6 +301,7 @@ namespace BizDraw.ConfigInput
 
 
             Var_Point = (ushort)((breader[17] << 8) + (breader[18])); 
+            VarStrPoint = Var_Point.ToString("X4");
             Data_Format = breader[19];
 
             ushort x = (ushort)((breader[20] << 8) + (breader[21]));

@@ -494,7 +494,7 @@ namespace BizDraw.ConfigInput
              }
          }
 
-         private ushort _Tp_Code;
+         private ushort _Tp_Code = 0xFE06;
          public override ushort Tp_Code
          {
              get
@@ -516,7 +516,7 @@ namespace BizDraw.ConfigInput
                  }
              }
          }
-         private bool _FEorFD;
+         private bool _FEorFD = true;
          public bool FEorFD
          {
              get

@@ -9,7 +9,7 @@ namespace BizDraw.ConfigInput
     {
         public byte ConstCode = 0xfe;
         Cpoint Cp = new Cpoint();
-        bool _FEorFD;
+        bool _FEorFD = true;
         string _VarStrPoint;
         string _TextColor;
         byte[] byt = new byte[64];
@@ -494,7 +494,7 @@ namespace BizDraw.ConfigInput
             Key_DisPosition = this.Area_KB_Positon.X + "," + this.Area_KB_Positon.Y;
 
         }
-        UInt16 _Tp_Code;
+        UInt16 _Tp_Code = 0xfe00;
         public override UInt16 Tp_Code
         {
             get

@@ -78,6 +78,8 @@ namespace BizDraw.Tools
                         break;
 
                     case 5:
+                        ((DrawRectangle)o).ConfigObject = new BizDraw.ConfigInput.RtcInput();
+                        ((BizDraw.ConfigInput.RtcInput)(((DrawRectangle)o).ConfigObject)).FEorFD = Globel.AutoData;
                         break;
 
                     case 6:
@@ -189,6 +191,7 @@ namespace BizDraw.Tools
                         break;
 
                     case 111:
+                        ((DrawRectangle)o).ConfigObject = new BizDraw.ConfigShow.ChartShow();
                         break;
                     case 112:
                         ((DrawRectangle)o).ConfigObject = new BizDraw.ConfigShow.BaseGraphs();

@@ -268,6 +268,8 @@ namespace BizDraw.ConfigShow
             Icon_lib = bt[15];
             Icon_ID = (UInt16)((bt[16] << 8) + bt[17]);
             VarStrPoint = Var_Point.ToString("X4");
+            VarStrPoint1 = Var_Point1.ToString("X4");
+            VarStrPoint2 = Var_Point2.ToString("X4");
         }
         public override ShowBase Clone()
         {

@@ -281,6 +281,7 @@ namespace BizDraw.ConfigShow
         {
             base.CreatFromByte(bt);
             Var_Point = (UInt16)((bt[6] << 8) + bt[7]);
+            VarStrPoint = Var_Point.ToString("X4");
             V_Min = (Int16)((bt[8] << 8) + bt[9]);
             V_Max = (Int16)((bt[10] << 8) + bt[11]);
             NUM_I = bt[12];

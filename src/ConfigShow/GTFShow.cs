@@ -341,6 +341,7 @@ namespace BizDraw.ConfigShow
             base.CreatFromByte(bt);
 
             this.Var_Point = (ushort)((bt[6] << 8) + bt[7]);
+            this.VarStrPoint = this.Var_Point.ToString("X4");
 
             this.GFT_ID = (ushort)((bt[8] << 8) + bt[9]);
 

@@ -337,6 +337,7 @@ namespace BizDraw.ConfigShow
         {
             base.CreatFromByte(bt);
             Var_Point = (ushort)((bt[6] << 8) + bt[7]);
+            VarStrPoint = Var_Point.ToString("X4");
             Icon_lib = bt[8];
             Mode = bt[9];
             Filter_Set = bt[10];

@@ -586,6 +586,7 @@ namespace BizDraw.ConfigShow
 		{
 			base.CreatFromByte(bt);
 			Var_Point = (ushort)((bt[6]<<8) + bt[7]);
+			VarStrPoint = Var_Point.ToString("X4");
 			dataType = (byte)(bt[8] >> 4);
 			dataLine = (byte)((bt[8] & 0x0f) *2 + 1);
 			if (dataType == 15)

@@ -500,6 +500,7 @@ namespace BizDraw.ConfigShow
         {
             base.CreatFromByte(bt);
             this.Var_Point = (ushort)((bt[6] << 8) + bt[7]);
+            this.VarStrPoint = this.Var_Point.ToString("X4");
             ICONLight = (byte)bt[16];
             this.Mode = (byte)bt[17];//取值方式
 

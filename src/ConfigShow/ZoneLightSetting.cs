@@ -274,6 +274,7 @@ namespace BizDraw.ConfigShow
         {
             base.CreatFromByte(bt);
             this.Var_Point = (ushort)(((UInt16)bt[6] << 8) + bt[7]);
+            this.VarStrPoint = this.Var_Point.ToString("X4");
             UInt16 RegX;
             UInt16 RegY;
 

@@ -173,6 +173,7 @@ namespace BizDraw.ConfigShow
         {
             base.CreatFromByte(bt);
             Var_Point = (ushort)(bt[6] * 256 + bt[7]);
+            VarStrPoint = Var_Point.ToString("X4");
 
             ushort tvx = (ushort)(bt[8] * 256 + bt[9]);
             ushort tvy = (ushort)(bt[10] * 256 + bt[11]);

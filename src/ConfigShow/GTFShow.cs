@@ -396,7 +396,8 @@ namespace BizDraw.ConfigShow
                 Desc_Point = this.Desc_Point,
                 GTF_Reload = this.GTF_Reload,
                 ico_recover = this.ico_recover,
-                duiqi = this.duiqi
+                duiqi = this.duiqi,
+                VarStrPoint = this.Var_Point.ToString("X4")
             };
 
             return other;

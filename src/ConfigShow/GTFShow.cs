@@ -341,6 +341,7 @@ namespace BizDraw.ConfigShow
             base.CreatFromByte(bt);
 
             this.Var_Point = (ushort)((bt[6] << 8) + bt[7]);
+            this.VarStrPoint = this.Var_Point.ToString("X4");
 
             this.GFT_ID = (ushort)((bt[8] << 8) + bt[9]);
 
@@ -395,14 +396,15 @@ namespace BizDraw.ConfigShow
                 Desc_Point = this.Desc_Point,
                 GTF_Reload = this.GTF_Reload,
                 ico_recover = this.ico_recover,
-                duiqi = this.duiqi
+                duiqi = this.duiqi,
+                VarStrPoint = this.Var_Point.ToString("X4")
             };
 
             return other;
         }
 
         /// <summary>
-        /// Produces the same copy as Clone(); keep this initializer list identical to that one.
+        /// Produces the same copy as Clone(), with VarAdder as the new address.
         /// </summary>
         public override ShowBase Clone(string VarAdder)
         {
@@ -419,7 +421,8 @@ namespace BizDraw.ConfigShow
                 Desc_Point = this.Desc_Point,
                 GTF_Reload = this.GTF_Reload,
                 ico_recover = this.ico_recover,
-                duiqi = this.duiqi
+                duiqi = this.duiqi,
+                VarStrPoint = VarAdder
             };
 
             return other;

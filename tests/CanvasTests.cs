@@ -121,6 +121,28 @@ namespace BizDraw.Tests
         }
 
         [Fact]
+        public void AreaPickerReturnsDraggedRectangle()
+        {
+            OnCanvas(editor =>
+            {
+                using (BizDraw.AreaPoint.DrawWindow window = new BizDraw.AreaPoint.DrawWindow())
+                {
+                    window.intW = 480;
+                    window.IntH = 272;
+                    window.Show();
+                    Control canvas = window.Controls.Find("drawCanvas1", true)[0];
+                    MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                    MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);
+                    down.Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 20, 0) });
+                    move.Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 600, 60, 0) });
+                    Assert.Equal(new Size(480, 272), canvas.Size);
+                    Assert.Equal(new Rectangle(10, 20, 469, 40), window.Rect);
+                    Assert.Equal("x1:10,y1:20   x2:479,y2:60", window.Controls.Find("mval", true)[0].Text);
+                }
+            });
+        }
+
+        [Fact]
         public void PageDrawnIntoBitmapShowsPlacedObject()
         {
             OnCanvas(editor =>

@@ -505,10 +505,11 @@ namespace BizDraw.Controls
                 }
             }
         }
+        bool rotateImg;
         public bool RotateImg
         {
-            get { return aj; }
-            set { aj = value; }
+            get { return rotateImg; }
+            set { rotateImg = value; }
         }
         //图片转换
         public void picConv(string NewF, string fileName, string Savepath)
@@ -671,8 +672,8 @@ namespace BizDraw.Controls
 
         public static Color tbColor
         {
-            get { return ak; }
-            set { ak = value; }
+            get { return savedColor; }
+            set { savedColor = value; }
         }
         /// <summary>
         /// textbox's validating

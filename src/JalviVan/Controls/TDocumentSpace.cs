@@ -880,7 +880,7 @@ namespace BizDraw.Controls
 
         }
 
-        public WillExecuteHandle WillExecute { get { return ai; } set { ai = value; } }
+        public WillExecuteHandle WillExecute { get { return willExecute; } set { willExecute = value; } }
 
         public void PrepareNextInput(WillExecuteHandle willx)
         {
@@ -921,6 +921,11 @@ namespace BizDraw.Controls
         }
 
         #region-----屏幕下载-----
+        delegate void DisRecText(TextBox TextB, string value);
+        delegate void WriteRTBText(TextBox TextB, string value);
+        delegate void DeleDisText(Label Lab, string value);
+        delegate void AbortTreah();
+        delegate void changepg(ProgressBar pgB, int value, int ctype);
 
 
         private void SetLabel1(TextBox TextB, string value)

@@ -2,12 +2,17 @@
  * The main window: a ribbon-like row of tab pages across the top, each holding the MyNewBtn
  * buttons that ClassLanguage.change_language_formmain groups under it. Tab pages and buttons are
  * built from the Layout table and named after their FormMain caption fields, so Set_Text copies
- * every caption by field name. The workspace is to fill the space below the tabs.
+ * every caption by field name. The workspace fills the space below the tabs; each button runs the
+ * workspace method its caption names, or arms the page editor to place its control type.
  */
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
+using BizDraw.Controls;
 using BizDraw.PropertyFrm;
 
 namespace BizDraw
@@ -31,9 +36,46 @@ namespace BizDraw
             new[] { 5, 54, 55, 56 },
         };
 
+        /// <summary>
+        /// Pairs of control type number (GUIType) and button on the 常用控件 page; the other pages'
+        /// control buttons are those of the palette (ControlList.Palette).
+        /// </summary>
+        static readonly int[] CommonTypes =
+        {
+            100, 81, 101, 80, 102, 79, 103, 78, 104, 77, 105, 76, 114, 75, 106, 74, 107, 73, 109, 72, 108, 71, 112, 70,
+            113, 112, 117, 68, 118, 67, 119, 66, 110, 107, 1, 93, 2, 92, 3, 90, 4, 82, 6, 91, 7, 88, 8, 87, 9, 108, 10, 89,
+            11, 86, 12, 85, 13, 84, 14, 83, 120, 110,
+        };
+
+        /// <summary>
+        /// The workspace method each command button runs, by button number.
+        /// </summary>
+        static readonly Dictionary<int, Action<TDocumentSpace>> Commands = new Dictionary<int, Action<TDocumentSpace>>
+        {
+            { 1, w => w.NewDocument() }, { 61, w => w.NewDocument() }, { 2, w => w.OpenDocument() },
+            { 3, w => w.SaveDocument() }, { 65, w => w.SaveDocument() }, { 4, w => w.toolStripButton39_Click(null, null) },
+            { 5, w => w.toolStripButton3_Click(null, null) }, { 64, w => w.toolStripButton3_Click(null, null) },
+            { 6, w => w.CloseDocument(true) }, { 7, w => w.toolStripButton35_Click(null, null) },
+            { 8, w => w.toolStripButton1_Click(null, null) }, { 62, w => w.toolStripButton1_Click(null, null) },
+            { 96, w => w.toolStripButton40_Click(null, null) }, { 54, w => w.toolStripButton40_Click(null, null) },
+            { 95, w => Preview(w, false) }, { 55, w => Preview(w, false) }, { 94, w => Preview(w, true) }, { 56, w => Preview(w, true) },
+            { 98, w => w.ShowDocumentProperties() }, { 57, w => w.ShowDocumentProperties() },
+            { 102, w => w.CopySelection() }, { 46, w => w.CopySelection() }, { 101, w => w.PasteSelection() },
+            { 47, w => w.PasteSelection() }, { 100, w => w.DeleteSelection() }, { 48, w => w.DeleteSelection() },
+            { 104, w => w.BringSelectionToFront() }, { 52, w => w.BringSelectionToFront() },
+            { 103, w => w.SendSelectionToBack() }, { 53, w => w.SendSelectionToBack() },
+            { 99, w => Globel.nDrawClickNum = 6 }, { 49, w => Globel.nDrawClickNum = 6 },
+            { 37, w => w.tUndo_Click(null, null) }, { 38, w => w.tXCenter_Click() }, { 39, w => w.tRigth_Click() },
+            { 40, w => w.tRedo_Click() }, { 41, w => w.tYCenter_Click() }, { 42, w => w.tBottom_Click() },
+            { 43, w => w.tEqual_Click() }, { 44, w => w.TmpWidth_Click(null, null) }, { 45, w => w.TmpHeight_Click(null, null) },
+            { 125, w => w.showFrmAddArray() },
+        };
+
+        const int WM_COPYDATA = 74;
         private ClassLanguage classlanguage = new ClassLanguage();
         internal TabControl tabControl1;
         internal Button btnDebug;
+        internal TDocumentSpace documentSpace;
 
         public FrmMain()
         {
@@ -60,6 +102,7 @@ namespace BizDraw
                     button.Name = "myButton" + row[i];
                     button.TextAlign = ContentAlignment.MiddleCenter;
                     button.Location = new Point((i - 1) * 74, 0);
+                    JoinButton(button, row[i]);
                     page.Controls.Add(button);
                 }
                 this.tabControl1.TabPages.Add(page);
@@ -70,7 +113,11 @@ namespace BizDraw
             this.btnDebug.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.ClientSize = new Size(1024, 640);
             this.btnDebug.Location = new Point(this.ClientSize.Width - 90, 0);
+            this.documentSpace = new TDocumentSpace();
+            this.documentSpace.Dock = DockStyle.Fill;
+            this.documentSpace.ProVersion = "1";
             this.Controls.Add(this.btnDebug);
+            this.Controls.Add(this.documentSpace);
             this.Controls.Add(this.tabControl1);
             this.Name = "FrmMain";
             this.StartPosition = FormStartPosition.CenterScreen;
@@ -95,6 +142,51 @@ namespace BizDraw
                 }
             }
             this.btnDebug.Text = classlanguage.myFormMain.btnDebug;
+            this.documentSpace.Set_Text();
+        }
+
+        void JoinButton(MyNewBtn button, int number)
+        {
+            foreach (int[] pairs in new[] { CommonTypes, ControlList.Palette })
+            {
+                for (int i = 0; i < pairs.Length; i += 2)
+                {
+                    if (pairs[i + 1] == number)
+                    {
+                        button.Tag = pairs[i];
+                        button.Click += (s, e) => documentSpace.toolStripButton17_Click(s, e);
+                        return;
+                    }
+                }
+            }
+            if (Commands.ContainsKey(number))
+                button.Click += (s, e) => Commands[number](documentSpace);
+        }
+
+        static void Preview(TDocumentSpace workspace, bool fromFirstPage)
+        {
+            workspace.bStartOrNow = fromFirstPage;
+            workspace.button1_Click(null, null);
+        }
+
+        /// <summary>
+        /// WM_COPYDATA: the controls another running copy of the program copied (touch records
+        /// at 0, display records at 4800) are pasted on the current page.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == WM_COPYDATA && documentSpace.tempeditor != null && documentSpace.tempeditor.Document != null)
+            {
+                COPYDATASTRUCT data = (COPYDATASTRUCT)Marshal.PtrToStructure(m.LParam, typeof(COPYDATASTRUCT));
+                byte[] bytes = new byte[data.cbData];
+                Marshal.Copy(data.lpData, bytes, 0, data.cbData);
+                Globel.tmpclipBoard.Clear();
+                documentSpace.ReCreatInputFile(new MemoryStream(bytes), bytes.Length);
+                documentSpace.ReCreatShowFile(new MemoryStream(bytes), bytes.Length);
+                documentSpace.PasteSelection();
+                return;
+            }
+            base.WndProc(ref m);
         }
     }
 }

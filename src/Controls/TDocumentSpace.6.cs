@@ -77,10 +77,6 @@ namespace BizDraw.Controls
 
         private void TDocumentSpace_MouseClick(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right)
-            {
-                Globel.MessageShow("");
-            }
         }
 
         private void checkBox3_CheckedChanged_1(object sender, EventArgs e)

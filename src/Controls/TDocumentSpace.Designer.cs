@@ -71,7 +71,6 @@ namespace BizDraw.Controls
                         {
                             Globel.MessageShow(this.classlanguage.myTDocumentSpaceForm.String_1);
                             this.tempDocument = new BizDraw.Core.Document();
-                            break;
                         }
                     }
                     catch
@@ -83,7 +82,7 @@ namespace BizDraw.Controls
                 else
                 {
                     Globel.MessageShow(this.classlanguage.myTDocumentSpaceForm.String_1);
-                    break;
+                    this.tempDocument = new BizDraw.Core.Document();
                 }
                 this.m_taskList.dgvPictureList.Rows.Add(1);
                 this.m_taskList.dgvPictureList.Rows[this.m_taskList.dgvPictureList.Rows.Count - 1].Cells[0].Value = stringCollection[i];
@@ -190,7 +189,6 @@ namespace BizDraw.Controls
 
         private void currentDocument_ClickObjectChanged(object sender, EventArgs e)
         {
-            Globel.MessageShow("Click Test");
         }
 
         public void CloseVarFrm()

@@ -306,6 +306,9 @@ namespace BizDraw.Controls
             toolTip1.ShowAlways = false;
             this.IsOpenprj = false;
             dataWindow1 = new BizDraw.ComDataGrid.DataWindow();
+            m_taskList.dgvPictureList.SortCompare += dgvPictureList_SortCompare;
+            m_taskList.dgvPictureList.CellMouseDown += dgvPictureList_CellMouseDown;
+            m_taskList.dgvPictureList.CellMouseUp += dgvPictureList_CellMouseUp;
         }
         #region  auto
         private void tTools_ToolChanged(object sender, EventArgs e)

@@ -43,7 +43,7 @@ namespace BizDraw.Controls
 			if (tempeditor != null)  tempeditor = null;
             tempeditor = new DocumentArea();
             oldRow = -1;
-            editor.drawArea1.ContextMenuStrip = contextMenuStrip2;
+            tempeditor.drawArea1.ContextMenuStrip = contextMenuStrip2;
             editor.Document = currentDocument;
 
             currentDocument.FilePath=filepath;

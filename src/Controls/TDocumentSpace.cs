@@ -371,7 +371,7 @@ namespace BizDraw.Controls
 
                 oldRow = -1;
                 filepath = frm.textBox1.Text;
-                if (Directory.Exists(filepath))
+                Directory.CreateDirectory(filepath);
                 {
 
                     if (!Directory.Exists(filepath + "\\image"))
@@ -413,10 +413,6 @@ namespace BizDraw.Controls
                     }
 
 
-                }
-                else
-                {
-                    System.IO.Directory.CreateDirectory(filepath);
                 }
                 m_taskList.dgvPictureList.Rows.Clear();
                 DoOpenDocument();

@@ -1,8 +1,9 @@
 /*
  * The dock theme of the workspace. The docking package holds no public theme, and a DockPanel
  * shows no content until its Theme is set to one. This theme takes every part from the package's
- * internal placeholder theme, except the pane strip: that one draws a row of tabs, one per
- * content, and a click on a tab activates its content.
+ * internal placeholder theme, except two: the pane strip draws a row of tabs, one per content,
+ * and a click on a tab activates its content; the auto-hide strip (the workspace hides no pane)
+ * keeps no area, since on Mono it would cover the docked panes.
  */
 using System;
 using System.Drawing;
@@ -25,6 +26,42 @@ namespace BizDraw.Theme
                     p.SetValue(Extender, p.GetValue(theme.Extender, null), null);
             }
             Extender.DockPaneStripFactory = new TabStripFactory();
+            Extender.AutoHideStripFactory = new NoAutoHideStripFactory();
+        }
+
+        class NoAutoHideStripFactory : DockPanelExtender.IAutoHideStripFactory
+        {
+            public AutoHideStripBase CreateAutoHideStrip(DockPanel panel)
+            {
+                return new NoAutoHideStrip(panel);
+            }
+        }
+
+        class NoAutoHideStrip : AutoHideStripBase
+        {
+            public NoAutoHideStrip(DockPanel panel) : base(panel)
+            {
+            }
+
+            protected override int MeasureHeight()
+            {
+                return 0;
+            }
+
+            protected override IDockContent HitTest(Point point)
+            {
+                return null;
+            }
+
+            protected override Rectangle GetTabBounds(Tab tab)
+            {
+                return Rectangle.Empty;
+            }
+
+            protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+            {
+                base.SetBoundsCore(x, y, 0, 0, specified);
+            }
         }
 
         class TabStripFactory : DockPanelExtender.IDockPaneStripFactory

@@ -306,6 +306,9 @@ namespace BizDraw.Controls
             toolTip1.ShowAlways = false;
             this.IsOpenprj = false;
             dataWindow1 = new BizDraw.ComDataGrid.DataWindow();
+            m_taskList.dgvPictureList.SortCompare += dgvPictureList_SortCompare;
+            m_taskList.dgvPictureList.CellMouseDown += dgvPictureList_CellMouseDown;
+            m_taskList.dgvPictureList.CellMouseUp += dgvPictureList_CellMouseUp;
         }
         #region  auto
         private void tTools_ToolChanged(object sender, EventArgs e)
@@ -368,7 +371,7 @@ namespace BizDraw.Controls
 
                 oldRow = -1;
                 filepath = frm.textBox1.Text;
-                if (Directory.Exists(filepath))
+                Directory.CreateDirectory(filepath);
                 {
 
                     if (!Directory.Exists(filepath + "\\image"))
@@ -410,10 +413,6 @@ namespace BizDraw.Controls
                     }
 
 
-                }
-                else
-                {
-                    System.IO.Directory.CreateDirectory(filepath);
                 }
                 m_taskList.dgvPictureList.Rows.Clear();
                 DoOpenDocument();

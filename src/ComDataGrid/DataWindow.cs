@@ -72,5 +72,12 @@ namespace BizDraw.ComDataGrid
             if (AfterSelector != null)
                 AfterSelector(this, new AfterSelectorEventArgs(row, oldValue));
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                grid.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -8,9 +8,6 @@ using BizDraw.Objects;
 using BizDraw.Tools;
 using Xunit;
 
-// libgdiplus lays text out through pango, which crashes when two test classes draw at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace BizDraw.Tests
 {
     public class CanvasTests

@@ -1,4 +1,5 @@
 using Xunit;
 
-// Windows Forms on Mono is not safe with forms on several threads at once: the tests that open windows run one at a time.
+// The tests run one at a time: Windows Forms on Mono and libgdiplus text layout are not safe on several threads at once,
+// and the workspace keeps its state in Globel and Terminal.ini, shared by the test classes.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

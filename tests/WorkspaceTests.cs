@@ -13,9 +13,6 @@ using BizDraw.PropertyFrm;
 using BizDraw.Tools;
 using Xunit;
 
-// The workspace keeps its state in Globel and Terminal.ini, shared with the other test classes.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace BizDraw.Tests
 {
     /// <summary>

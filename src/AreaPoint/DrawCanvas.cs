@@ -43,7 +43,7 @@ namespace BizDraw.AreaPoint
                 image = null;
                 if (!string.IsNullOrEmpty(value) && File.Exists(value))
                 {
-                    using (Image img = Image.FromFile(value))
+                    using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(value))))
                     {
                         image = new Bitmap(img);
                     }

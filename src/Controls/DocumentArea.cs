@@ -38,11 +38,13 @@ namespace BizDraw.Controls
 
         public Tool ActiveTool
         {
+            get { return drawArea1.ActiveTool; }
             set { drawArea1.ActiveTool = value; }
         }
 
         public float Zoom
         {
+            get { return zoom; }
             set
             {
                 zoom = value;

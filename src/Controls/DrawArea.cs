@@ -101,6 +101,7 @@ namespace BizDraw.Controls
         /// </summary>
         public bool IsSetTarget
         {
+            get { return isSetTarget; }
             set { isSetTarget = value; Cursor = value ? Cursors.Hand : Cursors.Default; }
         }
 
@@ -114,11 +115,13 @@ namespace BizDraw.Controls
 
         public bool DisplayGrid
         {
+            get { return displayGrid; }
             set { displayGrid = value; Invalidate(); }
         }
 
         public ushort GriddingSize
         {
+            get { return griddingSize; }
             set { griddingSize = value; Invalidate(); }
         }
 
@@ -153,7 +156,7 @@ namespace BizDraw.Controls
                 screenPicture = null;
                 if (!string.IsNullOrEmpty(value) && File.Exists(value))
                 {
-                    using (Image img = Image.FromFile(value))
+                    using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(value))))
                     {
                         picture = new Bitmap(img);
                     }

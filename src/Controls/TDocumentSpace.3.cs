@@ -677,7 +677,7 @@ namespace BizDraw.Controls
                 if (nCurrentPage >= 1000)
                 {
                     string stpath = System.IO.Path.GetDirectoryName(documentFileName) + "\\" + Globel.ProjectPathName_Simple + "\\" + m_taskList.dgvPictureList.Rows[m_taskList.dgvPictureList.CurrentRow.Index].Cells[1].Value.ToString();
-                    Image ii = Image.FromFile(stpath);
+                    Image ii = Image.FromStream(new MemoryStream(File.ReadAllBytes(stpath)));
                     nCurrentX = ii.Width;
                     nCurrentY = ii.Height;
                 }

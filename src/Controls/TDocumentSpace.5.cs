@@ -525,7 +525,7 @@ namespace BizDraw.Controls
                 {
                     bmp = new Bitmap(currentDocument.Width, currentDocument.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                 }
-                Bitmap bitmap2 = new Bitmap(KiResizeImage(System.Drawing.Image.FromFile(filepath + Globel.ProjectPathName + fileName), currentDocument.Width, currentDocument.Height));
+                Bitmap bitmap2 = new Bitmap(KiResizeImage(System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(filepath + Globel.ProjectPathName + fileName))), currentDocument.Width, currentDocument.Height));
                 if (RotateImg)
                 {
                     bitmap2.RotateFlip(System.Drawing.RotateFlipType.Rotate270FlipNone);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BizDraw.Objects;
 using System.Drawing;
-using BizDraw.common;
 using BizDraw.AreaPoint;
 using System.Text;
 using System.Drawing.Drawing2D;

@@ -13,8 +13,6 @@ using DevAge.Drawing.VisualElements;
 using BizDraw.ConfigInput;
 using BizDraw.Controls;
 using BizDraw.Objects;
-using BizDraw.UsedFrames;
-using KeyboardSetting = BizDraw.UsedFrames.KeyboardSetting;
 using Cell = SourceGrid.Cells.Cell;
 using BizDraw.Objects.Editors;
 using BizDraw.AreaPoint;

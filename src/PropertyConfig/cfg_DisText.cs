@@ -875,13 +875,12 @@ namespace BizDraw.PropertyConfig
             //编码格式
             context = new SourceGrid.CellContext(grid, new SourceGrid.Position(4, 2));
             int idx = ((SourceGrid.Cells.Editors.ComboBox)context.Cell.Editor).Control.SelectedIndex;
-            ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Encode_Mode = (byte)idx;
             //判断是否为-1，也就是说当没有选择时，下拉条默认的0；
             if (idx >= 0)
                 ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Encode_Mode = (byte)idx;
             //最高位为是否不显示数字 
             
-            if (grid[5, 2].ToString().ToUpper() != "TRUE")
+            if (grid[5, 2].ToString().ToUpper() == "TRUE")
             {
                 ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Encode_Mode = (byte)(((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Encode_Mode | 0x80);
             }
@@ -905,6 +904,8 @@ namespace BizDraw.PropertyConfig
             ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Ver_Dis = (byte)Convert.ToUInt16(grid[14, 2].ToString()); ;
             //数据配置指针
             ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).DataConfig = grid[15, 2].ToString(); 
+            ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).duiqi = (byte)((SourceGrid.Cells.Editors.ComboBox)grid[16, 2].Editor).Control.SelectedIndex;
+            ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).verticalDuiqi = (byte)((SourceGrid.Cells.Editors.ComboBox)grid[17, 2].Editor).Control.SelectedIndex;
             //显示颜色
             ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).TextColor = colorEditor1.Text;
         }
@@ -964,12 +965,11 @@ namespace BizDraw.PropertyConfig
                 {
                     context = new SourceGrid.CellContext(grid, new SourceGrid.Position(4, 2));
                     int idx = ((SourceGrid.Cells.Editors.ComboBox)context.Cell.Editor).Control.SelectedIndex;
-                    ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Encode_Mode = (byte)idx;
                     //判断是否为-1，也就是说当没有选择时，下拉条默认的0；
                     if (idx >= 0)
                         ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Encode_Mode = (byte)idx;
                     //最高位为是否不显示数字 
-                    if (grid[5, 2].ToString().ToUpper() != "TRUE")
+                    if (grid[5, 2].ToString().ToUpper() == "TRUE")
                     {
                         ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Encode_Mode = (byte)(((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Encode_Mode | 0x80);
                     }
@@ -978,7 +978,7 @@ namespace BizDraw.PropertyConfig
                 }
                 if (grid[5, 0].ToString().ToUpper() == "TRUE")   //不显示数字 
                 {
-                    if (grid[5, 2].ToString().ToUpper() != "TRUE")
+                    if (grid[5, 2].ToString().ToUpper() == "TRUE")
                     {
                         ((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Encode_Mode = (byte)(((BizDraw.ConfigShow.TextShow)obj.ConfigObject).Encode_Mode | 0x80);
                     }
@@ -1157,7 +1157,7 @@ namespace BizDraw.PropertyConfig
             grid[3, 2].Editor.SetCellValue(context, ((BizDraw.ConfigShow.TextShow)(dobj.ConfigObject)).VarStrPoint);
             //编码格式
             context = new SourceGrid.CellContext(grid, new SourceGrid.Position(5, 2));
-            if ((((BizDraw.ConfigShow.TextShow)(dobj.ConfigObject)).Encode_Mode & 0x80) == 0x80)
+            if ((((BizDraw.ConfigShow.TextShow)(dobj.ConfigObject)).Encode_Mode & 0x80) == 0)
             {
                 grid[5, 2].Editor.SetCellValue(context, false);
             }

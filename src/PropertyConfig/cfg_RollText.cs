@@ -789,7 +789,6 @@ namespace BizDraw.PropertyConfig
 			((BizDraw.ConfigShow.ScrTextShow)obj.ConfigObject).VarStrPoint = str;
 			context = new CellContext(grid, new Position(4,2));
 			Int32 index = ((SourceGrid.Cells.Editors.ComboBox)context.Cell.Editor).Control.SelectedIndex;
-        	((BizDraw.ConfigShow.ScrTextShow)obj.ConfigObject).Encode_Mode = (byte)index;
         	if(index >= 0) ((BizDraw.ConfigShow.ScrTextShow)obj.ConfigObject).Encode_Mode = (byte)index;
         	if(grid[5,2].ToString().ToUpper() == "TRUE")
         	{
@@ -800,7 +799,6 @@ namespace BizDraw.PropertyConfig
         	///////
         	context = new CellContext(grid, new Position(6,2));
         	index = ((SourceGrid.Cells.Editors.ComboBox)context.Cell.Editor).Control.SelectedIndex;
-        	((BizDraw.ConfigShow.ScrTextShow)obj.ConfigObject).Rolling_Mode = (byte)index;
         	if(index >= 0) ((BizDraw.ConfigShow.ScrTextShow)obj.ConfigObject).Rolling_Mode = (byte)index;
 
 			((BizDraw.ConfigShow.ScrTextShow)obj.ConfigObject).Rolling_Dis = (byte)System.Convert.ToUInt16(grid[7,2].ToString());
@@ -863,7 +861,6 @@ namespace BizDraw.PropertyConfig
 				if(grid[4,0].ToString().ToUpper() == "TRUE"){
 					context = new CellContext(grid, new Position(4,2));
 					Int32 index = ((SourceGrid.Cells.Editors.ComboBox)context.Cell.Editor).Control.SelectedIndex;
-		        	((BizDraw.ConfigShow.ScrTextShow)obj.ConfigObject).Encode_Mode = (byte)index;
 		        	if(index >= 0) ((BizDraw.ConfigShow.ScrTextShow)obj.ConfigObject).Encode_Mode = (byte)index;
 		        	if(grid[5,2].ToString().ToUpper() == "TRUE")
 		        	{
@@ -874,7 +871,6 @@ namespace BizDraw.PropertyConfig
 				if(grid[6,0].ToString().ToUpper() == "TRUE"){
 		        	context = new CellContext(grid, new Position(6,2));
 		        	Int32 index = ((SourceGrid.Cells.Editors.ComboBox)context.Cell.Editor).Control.SelectedIndex;
-		        	((BizDraw.ConfigShow.ScrTextShow)obj.ConfigObject).Rolling_Mode = (byte)index;
 		        	if(index >= 0) ((BizDraw.ConfigShow.ScrTextShow)obj.ConfigObject).Rolling_Mode = (byte)index;
 				}
 				if(grid[7,0].ToString().ToUpper() == "TRUE"){

@@ -687,9 +687,8 @@ namespace BizDraw.PropertyConfig
 
             currentRow++;//23
             CreateFCol(currentRow, titleModel);
-            grid[currentRow, 0] = new Cell(classlanguage.mycfg_VarinputForm.String_39);
-            grid[currentRow, 0].View = TdModel;
-            grid[currentRow, 0].ColumnSpan = 2;
+            grid[currentRow, 1] = new Cell(classlanguage.mycfg_VarinputForm.String_39);
+            grid[currentRow, 1].View = TdModel;
             SourceGrid.Cells.Editors.TextBox stb2 = new SourceGrid.Cells.Editors.TextBox(typeof(string));
             stb2.KeyPress += new KeyPressEventHandler(ReturnAddress_KeyPress);
             stb2.MaxLength = 4;
@@ -698,9 +697,8 @@ namespace BizDraw.PropertyConfig
 
             currentRow++;//24
             CreateFCol(currentRow, titleModel);
-            grid[currentRow, 0] = new Cell(classlanguage.mycfg_VarinputForm.String_41);
-            grid[currentRow, 0].View = TdModel;
-            grid[currentRow, 0].ColumnSpan = 2;
+            grid[currentRow, 1] = new Cell(classlanguage.mycfg_VarinputForm.String_41);
+            grid[currentRow, 1].View = TdModel;
             grid[currentRow, 2] = new Cell(0);
             SourceGrid.Cells.Editors.NumericUpDown nud0 = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), int.MaxValue, int.MinValue, 1);
             grid[currentRow, 2].Editor = nud0;
@@ -1073,8 +1071,6 @@ namespace BizDraw.PropertyConfig
         private void button3_Click(object sender, EventArgs e)
         {
          
-            if (CurrObj != null)
-                ChangeProperty(CurrObj);
             if (listBox1.SelectedIndex >= 0)
             {
                 ObjListItem item = new ObjListItem();

@@ -110,7 +110,8 @@ namespace SourceGrid.Cells
             this.grid = grid;
             this.column = column;
             control = editor != null && editor.EditControl != null ? editor.EditControl : CreateControl();
-            Value = value;
+            object v;
+            Value = editor != null && editor.TryConvert(value, out v) ? v : value;
             ApplyView();
             grid.Controls.Add(control);
         }

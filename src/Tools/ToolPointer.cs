@@ -456,8 +456,10 @@ namespace BizDraw.Tools
 		public override void OnDoubleClick(DrawArea drawArea, EventArgs e)
 		{
 			DrawObject obj = drawArea.Document.Items.GetSelectedObject(0);
-			if (obj != null)
+			// Several selected: the workspace's timer opens their batch dialog (ShowBatchDialog).
+			if (obj != null && drawArea.Document.Items.SelectionCount > 1)
 			{
+				Globel.nDrawClickNum = 14;
 			}
 		}
 

@@ -11,13 +11,14 @@ namespace BizDraw.Controls
     /// <summary>
     /// Display options of the page editor: which controls show (all, touch, display), text on
     /// the controls, the screen colour under the mouse, and the grid (offsets, size, colour).
-    /// Its copy button repeats the selected control as an array.
+    /// Its copy button repeats the selected control as an array; its property button opens the
+    /// batch settings of the selected controls of one type.
     /// </summary>
     public class Btn_Property : DockContent
     {
         public TDocumentSpace FDocSpace;
         public DrawRectangle o;
-        public Button button1;
+        public Button button1, button5;
         public ComboBox comboBox1;
         public CheckBox checkBox1, checkBox2, checkBox3;
         public NumericUpDown numericUpDown2, numericUpDown3, numericUpDown4;
@@ -46,7 +47,10 @@ namespace BizDraw.Controls
             groupBox1 = new GroupBox { Location = new Point(4, 86), Size = new Size(210, 52) };
             button1 = new Button { Location = new Point(8, 18), Width = 90, Enabled = false };
             button1.Click += (s, e) => FDocSpace.showFrmAddArray();
+            button5 = new Button { Location = new Point(104, 18), Width = 90 };
+            button5.Click += (s, e) => FDocSpace.ShowBatchDialog();
             groupBox1.Controls.Add(button1);
+            groupBox1.Controls.Add(button5);
 
             groupBox2 = new GroupBox { Location = new Point(4, 144), Size = new Size(210, 150) };
             checkBox2 = new CheckBox { Location = new Point(8, 18), AutoSize = true };
@@ -119,6 +123,7 @@ namespace BizDraw.Controls
             checkBox3.Text = t.checkBox3;
             groupBox1.Text = t.groupBox1;
             button1.Text = t.button1;
+            button5.Text = t.button5;
             groupBox2.Text = t.groupBox2;
             checkBox2.Text = t.checkBox2;
             label5.Text = t.label5;

@@ -456,10 +456,8 @@ namespace BizDraw.Tools
 		public override void OnDoubleClick(DrawArea drawArea, EventArgs e)
 		{
 			DrawObject obj = drawArea.Document.Items.GetSelectedObject(0);
-			// Several selected: the workspace's timer opens their batch dialog (ShowBatchDialog).
-			if (obj != null && drawArea.Document.Items.SelectionCount > 1)
+			if (obj != null)
 			{
-				Globel.nDrawClickNum = 14;
 			}
 		}
 

@@ -93,7 +93,6 @@ namespace BizDraw.Tests
             foreach (string name in pictures)
                 new Bitmap(screen.Width, screen.Height).Save(Path.Combine(output, name));
             ws.m_taskList.AddPictures(pictures.Select(p => Path.Combine(output, p)).ToArray());
-            ws.m_taskList.dgvPictureList.CurrentCell = ws.m_taskList.dgvPictureList.Rows[0].Cells[1];
             Application.DoEvents();
         }
 

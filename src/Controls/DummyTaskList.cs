@@ -115,6 +115,13 @@ namespace BizDraw.Controls
                 idDic.Add(id, name);
                 Globel.Refimglist[(ushort)id] = name;
             }
+            // The grid raises SelectionChanged for a first row before it has a current row, so the
+            // first page added is made current here; the workspace then shows it.
+            if (files.Length > 0)
+            {
+                dgvPictureList.ClearSelection();
+                dgvPictureList.CurrentCell = dgvPictureList.Rows[dgvPictureList.Rows.Count - files.Length].Cells[1];
+            }
         }
 
         public void Set_Text()

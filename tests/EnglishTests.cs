@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Xunit;
 
 namespace BizDraw.Tests
@@ -31,8 +32,10 @@ namespace BizDraw.Tests
                 File.WriteAllText(langIni, "[Language]\nLanguage=English\n");
                 Assert.Equal(new[] { "File", "Common controls", "Icon display", "Text display", "Graphics display", "Touch controls", "Layout",
                     "Settings", "View", "New", "Import", "Debug assistant" }, MainWindowTests.Captions("myButton1", "myButton62", "btnDebug"));
+                Assert.Equal(new[] { "Welcome", "Parameter configuration" }, WorkspaceAndPane());
                 File.WriteAllText(langIni, "[Language]\nLanguage=Chinese\n");
                 Assert.Equal(new[] { "文件", "新建" }, MainWindowTests.Captions("myButton1").Where((c, i) => i == 0 || i == 9));
+                Assert.Equal(new[] { "欢迎使用", "参数配置" }, WorkspaceAndPane());
             }
             finally
             {
@@ -43,6 +46,24 @@ namespace BizDraw.Tests
                 }
                 ClassINI.FilePath = null;
             }
+        }
+
+        /// <summary>The workspace's start page caption and a property pane's caption.</summary>
+        static string[] WorkspaceAndPane()
+        {
+            string[] result = null;
+            Thread thread = new Thread(() =>
+            {
+                using (FrmMain main = new FrmMain())
+                using (BizDraw.Controls.frm_ParamConfig pane = new BizDraw.Controls.frm_ParamConfig())
+                {
+                    result = new[] { main.Controls.OfType<BizDraw.Controls.TDocumentSpace>().First().m_DGUS.TabText, pane.Text };
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            return result;
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace BizDraw.Controls
                     byte[] t1 = new byte[(int)(fs.Length)];
                     int dataLen = (int)fs.Length;
                     fs.Read(t1, 0, dataLen);
-                    if (Globel.Project_Custom == 0)
+                    if (Globel.Project_Custom == 0 && !(dataLen > 1 && t1[dataLen - 2] == 0xFF && t1[dataLen - 1] == 0xFF))
                     {
                         // key table: placeholder values
                         ushort[] table = new ushort[128];
@@ -62,6 +62,8 @@ namespace BizDraw.Controls
                     while (dataLen1 > 15)
                     {
                         Array.Copy(t1, (int)(dataLen - dataLen1), mybyte, 0, 16);
+                        int left = dataLen1;
+                        inputV = null;
                         //鎸夌幇鍦ㄥ睘鎬ц缃?
                         try
                         {
@@ -156,7 +158,7 @@ namespace BizDraw.Controls
                             }
                             //灏周nputV鍔犲叆瀵瑰簲椤甸潰
                             Document m_document = null;
-                            int nIndex = GetPictureindex(inputV.Pic_Id);
+                            int nIndex = inputV == null ? -1 : GetPictureindex(inputV.Pic_Id);
                             if (nIndex >= 0)
                             {
                                 if (lastType != nIndex)
@@ -197,7 +199,8 @@ namespace BizDraw.Controls
                                 fs.Close();
 
                         }
-
+                        if (dataLen1 == left)
+                            dataLen1 -= 16;
                     }
                 }
                 catch (Exception ee)
@@ -426,6 +429,7 @@ namespace BizDraw.Controls
                                 rect.Height = (showV as BaseGraphs).End_xy.Y - spoint.Y;
                                 break;
                             case 0x22:
+                                showV = null;
                                 break;
                             case 0x23:
                                 nType = 113;

@@ -91,7 +91,8 @@ namespace BizDraw.Controls
                         int TypeTemp = -1;
                         BizDraw.ConfigShow.ShowBase configObject = null;
                         System.Drawing.Rectangle RtClokR = new System.Drawing.Rectangle(0, 0, 20, 20);
-                        while (fs.Read(ucData, 0, ucData.Length) > 0) //连续读tfg里面整条数据
+                        MemoryStream decoded = new MemoryStream(Dan_Write);
+                        while (decoded.Read(ucData, 0, ucData.Length) > 0) //连续读tfg里面整条数据
                         {
                             BizDraw.ConfigInput.Cpoint XY = new BizDraw.ConfigInput.Cpoint();
                             XY.X = 0;
@@ -284,6 +285,7 @@ namespace BizDraw.Controls
                                         RtClokR.Height = (configObject as BizDraw.ConfigShow.BaseGraphs).End_xy.Y - XY.Y;
                                         break;
                                     case 0x22:
+                                        configObject = null;
                                         break;
                                     case 0x23:
                                         TypeTemp = 113;
@@ -359,12 +361,12 @@ namespace BizDraw.Controls
                             }
                             #endregion
 
-                            count++;
-                            if (count % Globel.VarCount == 0)
+                            if (count == Globel.VarCount)
                             {                                
                                 count = 0;
                                 pcount++;
                             }
+                            count++;
                             BizDraw.Core.Document doc = null;
                             int pointer = GetPictureindex(pcount);
                             if (configObject != null && pointer>=0)
@@ -533,7 +535,8 @@ namespace BizDraw.Controls
                 fileName = System.IO.Path.ChangeExtension(fileName, ".bmp");
                 System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp);
                 g.DrawImage(bitmap2, new System.Drawing.Point(0, 0));
-                bmp.Save(Savepath + @"\" + fileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                using (FileStream saved = File.Create(Savepath + @"\" + fileName))
+                    bmp.Save(saved, System.Drawing.Imaging.ImageFormat.Bmp);
 
 
                 bitmap2.Dispose();
@@ -743,7 +746,7 @@ namespace BizDraw.Controls
                 {
                     if (((DrawRectangle)drawObject).f13Type < 100)//自定义控件
                         continue;
-                    if (((DrawRectangle)drawObject).configObject.GetType() == sb.GetType())
+                    if (((DrawRectangle)drawObject).configObject == sb)
                     {
                         continue;
                     }

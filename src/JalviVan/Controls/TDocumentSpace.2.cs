@@ -72,6 +72,11 @@ namespace BizDraw.Controls
             dlg.Description = classlanguage.myTDocumentSpaceForm.String_19;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
+                if (!File.Exists(dlg.SelectedPath + Globel.FileName_13) || !File.Exists(dlg.SelectedPath + Globel.FileName_14))
+                {
+                    Globel.MessageShow(File.Exists(dlg.SelectedPath + Globel.FileName_13) ? classlanguage.myTDocumentSpaceForm.String_31 : classlanguage.myTDocumentSpaceForm.String_30);
+                    return;
+                }
                 Document Doc;
                 foreach (DataGridViewRow row in m_taskList.dgvPictureList.Rows)
                 {
@@ -222,6 +227,8 @@ namespace BizDraw.Controls
                     }
                     if (ret == 1)
                         Globel.MessageShow(classlanguage.myTDocumentSpaceForm.String_22 + Globel.VarCount + "!");
+                    if (ret == 2)
+                        Globel.MessageShow(classlanguage.myTDocumentSpaceForm.String_24);
                     if (ret == 3)
                         Globel.MessageShow(classlanguage.myTDocumentSpaceForm.String_23);
                 }

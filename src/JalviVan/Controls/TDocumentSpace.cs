@@ -393,6 +393,8 @@ namespace BizDraw.Controls
 
         private void DoCloseDocument()
 		{
+            this.m_taskList.idList.Clear();
+            this.m_taskList.idDic.Clear();
 			if (editor == null) return;
 			editor.Dispose();
 			editor = null;

@@ -378,6 +378,7 @@ namespace BizDraw.Controls
             catch
             {
                 sw.Close();
+                return false;
             }
             return true;
         }

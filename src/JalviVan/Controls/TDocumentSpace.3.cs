@@ -80,10 +80,10 @@ namespace BizDraw.Controls
                                 PVar_Count++;
                             }
                         }
-                        if (item_icount == 0 && nJiami == 1)
+                        ImageId = Convert.ToUInt16(this.m_taskList.dgvPictureList.Rows[item_icount].Cells[0].Value.ToString());
+                        if (ImageId == 0 && nJiami == 1)
                             PVar_Count++;
                         sumVarCount = (sumVarCount > PVar_Count) ? sumVarCount : PVar_Count;
-                        ImageId = Convert.ToUInt16(this.m_taskList.dgvPictureList.Rows[item_icount].Cells[0].Value.ToString());
                         if (!Page_Dic.ContainsKey(ImageId))	//  图片编号排序
                         {
                             Page_Dic.Add(ImageId, document);
@@ -134,7 +134,7 @@ namespace BizDraw.Controls
                             }
                             data = new byte[Fsize];
                             int item_Count2 = 0;
-                            for (int i = Page_Dic[ImageId].Items.Count - 1; i >= 0; i--)//显示变量
+                            for (int i = Page_Dic[ImageId].Items.Count - (ImageId == 0 && nJiami == 1 ? 0 : 1); i >= 0; i--)//显示变量; the old layout's header takes an extra first pass on page 0
                             {
                                 if (item_Count2 == 0 && ImageId == 0 && nJiami == 1)
                                 {
@@ -820,6 +820,7 @@ namespace BizDraw.Controls
                           if (temp[0] == 0xff && temp[1] == 0xff && temp[2] == 0xff
                               && temp[3] == 0xff && temp[4] == 0xff)
                               return false;
+                          iBase = null;
 
                           if (temp[14] != 0xfe && temp[14] != 0xff && temp[14] != 0xfd)
                           {

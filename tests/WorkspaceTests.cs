@@ -213,6 +213,10 @@ namespace BizDraw.Tests
             Run(() =>
             {
                 NewProject("0.bmp");
+                // The canvas menu keeps its own items (3 copy) and takes the workspace's.
+                string[] menu = ws.tempeditor.drawArea1.ContextMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                Assert.Contains("复制", menu);
+                Assert.Contains("保存界面为图片", menu);
                 Document page = ws.tempeditor.Document;
                 DrawRectangle a = Place(Ribbon(25), 10, 10), b = Place(Ribbon(81), 100, 10);
                 page.BackItems.Add(page.Clone());

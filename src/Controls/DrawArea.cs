@@ -257,15 +257,27 @@ namespace BizDraw.Controls
             if (isSetTarget) Cursor = Cursors.Hand;
         }
 
-        /// <summary>
-        /// TDocumentSpace may replace ContextMenuStrip with its own, still unbuilt, menu; then the
-        /// canvas opens its own one here.
-        /// </summary>
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
             if (document != null) activeTool.OnMouseUp(this, ToPage(e));
-            if (e.Button == MouseButtons.Right && ContextMenuStrip == null) menu.Show(this, e.Location);
+        }
+
+        /// <summary>
+        /// TDocumentSpace hands the canvas its own page-editor menu: its items join the canvas menu,
+        /// which stays the one shown.
+        /// </summary>
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            if (ContextMenuStrip == menu) return;
+            if (ContextMenuStrip != null)
+            {
+                ToolStripItem[] items = new ToolStripItem[ContextMenuStrip.Items.Count];
+                ContextMenuStrip.Items.CopyTo(items, 0);
+                menu.Items.AddRange(items);
+            }
+            ContextMenuStrip = menu;
         }
 
         protected override void OnDoubleClick(EventArgs e)

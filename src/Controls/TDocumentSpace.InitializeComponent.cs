@@ -8,6 +8,8 @@ namespace BizDraw.Controls
 {
     public partial class TDocumentSpace : UserControl
     {
+        private ToolStripMenuItem 编译当前工程ToolStripMenuItem;
+
         /// <summary>
         /// Creates the dock panel, the menu timer, the position/key/voice panel that the property
         /// panes take in, the two menus, the file dialog and the tool buttons.
@@ -41,6 +43,7 @@ namespace BizDraw.Controls
             this.取消所有ToolStripMenuItem = new ToolStripMenuItem();
             this.contextMenuStrip2 = new ContextMenuStrip(this.components);
             this.保存界面为图片ToolStripMenuItem = new ToolStripMenuItem();
+            this.编译当前工程ToolStripMenuItem = new ToolStripMenuItem();
             this.openFileDialog1 = new OpenFileDialog();
             this.button1 = new Button();
             this.button6 = new Button();
@@ -101,7 +104,9 @@ namespace BizDraw.Controls
             // contextMenuStrip2: the page editor's menu
             this.保存界面为图片ToolStripMenuItem.Text = "保存界面为图片";
             this.保存界面为图片ToolStripMenuItem.Click += new EventHandler(this.保存界面为图片ToolStripMenuItem_Click);
-            this.contextMenuStrip2.Items.Add(this.保存界面为图片ToolStripMenuItem);
+            this.编译当前工程ToolStripMenuItem.Text = "编译当前工程";
+            this.编译当前工程ToolStripMenuItem.Click += new EventHandler(this.编译当前工程ToolStripMenuItem_Click);
+            this.contextMenuStrip2.Items.AddRange(new ToolStripItem[] { this.保存界面为图片ToolStripMenuItem, this.编译当前工程ToolStripMenuItem });
             this.openFileDialog1.Filter = "*.bin|*.bin";
             this.button1.Click += new EventHandler(this.button1_Click_1);
             this.button6.Click += new EventHandler(this.button6_Click);

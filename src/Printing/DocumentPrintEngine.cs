@@ -106,7 +106,7 @@ namespace BizDraw.Printing
             }
 
             _columns = Convert.ToInt32(Math.Floor((double)(Format.PrintableArea.Width + Format.ColumnsSepWidth)/(Format.ColumnsSepWidth + Document.Width)));
-            _rows = Convert.ToInt32(Math.Floor((double)(Format.PrintableArea.Height + Format.ColumnsSepWidth) / (Format.ColumnsSepWidth + Document.Height)));
+            _rows = Convert.ToInt32(Math.Floor((double)(Format.PrintableArea.Height + Format.RowsSepHeight) / (Format.RowsSepHeight + Document.Height)));
 
             _cells = new List<Cell>(Count);
 
@@ -182,10 +182,8 @@ namespace BizDraw.Printing
                 }             
                 Cell cell = Cells[index];
 
-                double cell_scale = 96.0 / 25.4;
-
-                int x = Convert.ToInt32(cell.Column * (Document.Width + Format.ColumnsSepWidth) * cell_scale + Format.PageSettings.Margins.Left);
-                int y = Convert.ToInt32(cell.Row * (double)(Document.Height + Format.RowsSepHeight) * cell_scale + Format.PageSettings.Margins.Top);
+                int x = Convert.ToInt32(cell.Column * (Document.Width + Format.ColumnsSepWidth) + Format.PrintableArea.X);
+                int y = Convert.ToInt32(cell.Row * (Document.Height + Format.RowsSepHeight) + Format.PrintableArea.Y);
 
                 System.Drawing.Drawing2D.GraphicsContainer container = e.Graphics.BeginContainer();
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Media;
@@ -496,8 +497,8 @@ namespace BizDraw.Controls
 
         private void Print()
         {
-            currentDocument.Items.UnselectAll();
-            printEngine.Document = currentDocument;
+            tempeditor.Document.Items.UnselectAll();
+            printEngine.Document = tempeditor.Document;
             printEngine.ShowDialog();
 
         }
@@ -1018,7 +1019,14 @@ namespace BizDraw.Controls
 
         private void 保存界面为图片ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            if (m_taskList.dgvPictureList.CurrentRow == null) return;
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "*.bmp|*.bmp|*.png|*.png";
+            if (dialog.ShowDialog() != DialogResult.OK) return;
+            using (Bitmap bmp = Form_Preview.PagePicture(this, m_taskList.dgvPictureList.CurrentRow.Index))
+            {
+                bmp.Save(dialog.FileName, dialog.FilterIndex == 2 ? ImageFormat.Png : ImageFormat.Bmp);
+            }
         }
 
         //截图      

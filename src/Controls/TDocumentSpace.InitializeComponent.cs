@@ -102,6 +102,12 @@ namespace BizDraw.Controls
             this.保存界面为图片ToolStripMenuItem.Text = "保存界面为图片";
             this.保存界面为图片ToolStripMenuItem.Click += new EventHandler(this.保存界面为图片ToolStripMenuItem_Click);
             this.contextMenuStrip2.Items.Add(this.保存界面为图片ToolStripMenuItem);
+            // the windows no ribbon button opens: page list preview, CONFIG.txt, touch tool, print, about
+            this.contextMenuStrip2.Items.Add("页面预览", null, this.toolStripButton14_Click);
+            this.contextMenuStrip2.Items.Add("CONFIG.txt", null, this.toolStripButton38_Click);
+            this.contextMenuStrip2.Items.Add("触控", null, this.button6_Click);
+            this.contextMenuStrip2.Items.Add("打印", null, (s, e) => this.Print());
+            this.contextMenuStrip2.Items.Add("关于", null, this.关于ToolStripMenuItem_Click);
             this.openFileDialog1.Filter = "*.bin|*.bin";
             this.button1.Click += new EventHandler(this.button1_Click_1);
             this.button6.Click += new EventHandler(this.button6_Click);

@@ -95,7 +95,7 @@ namespace BizDraw
             }
             //串口
             int nSearchPortIndex = cboSerialName.Items.IndexOf(Globel.CurrCom);
-            if (nSearchPortIndex <= cboSerialName.Items.Count - 1)
+            if (nSearchPortIndex > 0)
                 cboSerialName.SelectedIndex = nSearchPortIndex;
 
             Ed_Pack1.Text = Globel.CurrPackT;
@@ -138,7 +138,7 @@ namespace BizDraw
                     dgvPictureList.Rows[nCount + i].Cells[0].Value = nudTextCFont.Value;
                     dgvPictureList.Rows[nCount + i].Cells[1].Value = dlg.FileNames[i];
 
-                    nudTextCFont.Value++;
+                    nudTextCFont.Value += PackCount(dlg.FileNames[i]);
                 }
             }
             else
@@ -164,7 +164,8 @@ namespace BizDraw
                             dgvPictureList.Rows.Add(1);
 
                             dgvPictureList.Rows[dgvPictureList.RowCount - 1].Cells[1].Value = path1.ToString() + "\\" + pstrName.ToString();
-                            dgvPictureList.Rows[dgvPictureList.RowCount - 1].Cells[0].Value = nudTextCFont.Value++;
+                            dgvPictureList.Rows[dgvPictureList.RowCount - 1].Cells[0].Value = nudTextCFont.Value;
+                            nudTextCFont.Value += PackCount(item);
                         }
                     }
                 }
@@ -174,6 +175,12 @@ namespace BizDraw
 
             if (dgvPictureList.RowCount > 0)
                 dgvPictureList.Rows[0].Selected = true;
+        }
+
+        // Positions a file takes on the screen: one per 256 KiB chunk of Packfile.
+        private static int PackCount(string file)
+        {
+            return (int)Math.Max(1, (new System.IO.FileInfo(file).Length + (256 << 10) - 1) >> 18);
         }
         #endregion
 
@@ -217,6 +224,8 @@ namespace BizDraw
             Globel.WriteComset();
             Globel.ReadCom = false;
             spMain.Close();
+            if (Com != null)
+                Com.DestoryComm();
         }
 
         public void spMainSend(byte[] data, int DelayLen)
@@ -763,7 +772,7 @@ namespace BizDraw
                 }
                 i++;
             }
-            if (i > 100)
+            if (i >= 100)
             {
                 FileDW = false;
                 Globel.MessageShow("终端无响应，请重新尝试下载!");
@@ -877,7 +886,7 @@ namespace BizDraw
                     }
                     i++;
                 }
-                if (i > 100)
+                if (i >= 100)
                 {
                     FileDW = false;
                     Globel.MessageShow("终端无响应，请重新尝试下载!");

@@ -60,6 +60,8 @@ namespace BizDraw
                     button.Name = "myButton" + row[i];
                     button.TextAlign = ContentAlignment.MiddleCenter;
                     button.Location = new Point((i - 1) * 74, 0);
+                    if (row[i] == 97 || row[i] == 58)
+                        button.Click += new EventHandler(this.SerialTool_Click);
                     page.Controls.Add(button);
                 }
                 this.tabControl1.TabPages.Add(page);
@@ -76,6 +78,16 @@ namespace BizDraw
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = Application.ProductName;
             this.ResumeLayout(false);
+        }
+
+        /// <summary>"DGUS 串口工具" (myButton97, myButton58): the serial download window for the open project.</summary>
+        private void SerialTool_Click(object sender, EventArgs e)
+        {
+            using (frmTextA frm = new frmTextA())
+            {
+                frm.filepath = Globel.ProjectPath;
+                frm.ShowDialog(this);
+            }
         }
 
         public void Set_Text()

@@ -126,21 +126,24 @@ namespace BizDraw.Tests
         public void DownloadPutsEachChunkAtItsPosition(bool crc)
         {
             string project = Path.Combine(Path.GetTempPath(), "serial" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(project, "DWINSET"));
+            // Where the window looks for the project's 13 file (other tests change the folder name).
+            string path13 = Path.Combine(project, Globel.ProjectPathName_Simple, Globel.FileName_13.TrimStart('\\'));
+            Directory.CreateDirectory(Path.GetDirectoryName(path13));
             byte[] file13 = Bytes(3000, 1), big = Bytes(600 << 10, 2), small = Bytes(100, 3);
-            File.WriteAllBytes(Path.Combine(project, "DWINSET", "13.bin"), file13);
+            File.WriteAllBytes(path13, file13);
             File.WriteAllBytes(Path.Combine(project, "big.bin"), big);
             File.WriteAllBytes(Path.Combine(project, "small.bin"), small);
             try
             {
-                using (ScreenStandIn screen = new ScreenStandIn(false))
+                ScreenStandIn screen = new ScreenStandIn(false);
+                using (screen)
                 {
-                    // The big file takes 0x24-0x26, so the next file picked gets 0x27.
                     Assert.Equal(new[] { "文件下发完成" }, Download(screen, project, crc, Path.Combine(project, "big.bin"), Path.Combine(project, "small.bin")));
-                    Assert.Equal(new Dictionary<int, byte[]> { { 13, file13 }, { 0x24, big.Take(256 << 10).ToArray() },
-                        { 0x25, big.Skip(256 << 10).Take(256 << 10).ToArray() }, { 0x26, big.Skip(512 << 10).ToArray() }, { 0x27, small } },
-                        screen.Received);
                 }
+                // The big file takes 0x24-0x26, so the next file picked gets 0x27.
+                Assert.Equal(new Dictionary<int, byte[]> { { 13, file13 }, { 0x24, big.Take(256 << 10).ToArray() },
+                    { 0x25, big.Skip(256 << 10).Take(256 << 10).ToArray() }, { 0x26, big.Skip(512 << 10).ToArray() }, { 0x27, small } },
+                    screen.Received);
             }
             finally
             {

@@ -7,7 +7,7 @@
  *   reply    "OK" (4F 4B), the two bytes the window waits for; none when Silent or the frame is wrong
  *   chunk    the raw bytes that follow (at most 256 KiB), ended by a quiet line: the window waits
  *            500 ms before its next request.
- * Received keeps position -> bytes.
+ * Received keeps position -> bytes; the last chunk is in once the stand-in is disposed.
  */
 using System;
 using System.Collections.Generic;

@@ -71,7 +71,7 @@ namespace BizDraw.AreaPoint
                             {
                                 break;
                             }
-                            Bitmap img = this.KiResizeImage(new Bitmap(str), Globel.Width, Globel.Height);
+                            Bitmap img = this.KiResizeImage(new Bitmap(new MemoryStream(File.ReadAllBytes(str))), Globel.Width, Globel.Height);
                             Bitmap bitmap2 = Cut(img, rectangle.X, rectangle.Y, rectangle.Width, rectangle.Height);
                             this.drawCanvas1.CutPoint = new Point((int) ((BizDraw.ConfigInput.VarInput) this.o.configObject).Area_KB_Positon.X, (int) ((BizDraw.ConfigInput.VarInput) this.o.configObject).Area_KB_Positon.Y);
                             this.drawCanvas1.CutBmp = bitmap2;
@@ -95,7 +95,7 @@ namespace BizDraw.AreaPoint
                             {
                                 break;
                             }
-                            Bitmap bitmap3 = this.KiResizeImage(new Bitmap(str), Globel.Width, Globel.Height);
+                            Bitmap bitmap3 = this.KiResizeImage(new Bitmap(new MemoryStream(File.ReadAllBytes(str))), Globel.Width, Globel.Height);
                             Bitmap bitmap4 = Cut(bitmap3, rectangle.X, rectangle.Y, rectangle.Width, rectangle.Height);
                             this.drawCanvas1.CutPoint = new Point((int) ((BizDraw.ConfigInput.PopMenu) this.o.configObject).Menu_Position_X, (int) ((BizDraw.ConfigInput.PopMenu) this.o.configObject).Menu_Position_Y);
                             this.drawCanvas1.CutBmp = bitmap4;
@@ -124,7 +124,7 @@ namespace BizDraw.AreaPoint
                             {
                                 break;
                             }
-                            Bitmap bitmap5 = this.KiResizeImage(new Bitmap(str), Globel.Width, Globel.Height);
+                            Bitmap bitmap5 = this.KiResizeImage(new Bitmap(new MemoryStream(File.ReadAllBytes(str))), Globel.Width, Globel.Height);
                             Bitmap bitmap6 = Cut(bitmap5, rectangle.X, rectangle.Y, rectangle.Width, rectangle.Height);
                             this.drawCanvas1.CutPoint = new Point((int) ((BizDraw.ConfigInput.TextInput) this.o.configObject).Area_KB_Positon.X, (int) ((BizDraw.ConfigInput.TextInput) this.o.configObject).Area_KB_Positon.Y);
                             this.drawCanvas1.CutBmp = bitmap6;
@@ -153,7 +153,7 @@ namespace BizDraw.AreaPoint
                             {
                                 break;
                             }
-                            Bitmap bitmap7 = this.KiResizeImage(new Bitmap(str), Globel.Width, Globel.Height);
+                            Bitmap bitmap7 = this.KiResizeImage(new Bitmap(new MemoryStream(File.ReadAllBytes(str))), Globel.Width, Globel.Height);
                             Bitmap bitmap8 = Cut(bitmap7, rectangle.X, rectangle.Y, rectangle.Width, rectangle.Height);
                             this.drawCanvas1.CutPoint = new Point((int) ((BizDraw.ConfigInput.GBKInput) this.o.configObject).Area_KB_Positon.X, (int) ((BizDraw.ConfigInput.GBKInput) this.o.configObject).Area_KB_Positon.Y);
                             this.drawCanvas1.CutBmp = bitmap8;

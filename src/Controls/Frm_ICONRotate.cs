@@ -57,10 +57,10 @@ namespace BizDraw.Controls
         }
         private void Anim_DisICO_Load(object sender, EventArgs e)
         {
-            UIBindingData(true);
             Comb_Iconfile.Items.Clear();
             Comb_Iconfile.Items.Add("0.icl");
             FDocSpace.LoadIconfile(Comb_Iconfile);
+            UIBindingData(true);
             Int32 YcValue = 0;
             if (Int32.TryParse(((BizDraw.ConfigShow.ShowBase)o.configObject).DataConfig, System.Globalization.NumberStyles.Integer, null, out YcValue) == true)
             {

@@ -125,7 +125,7 @@ namespace BizDraw.Controls
                     {
                         if (File.Exists(selectFileName))
                         {
-                            this.pictureNext.Image = new Bitmap(selectFileName);
+                            this.pictureNext.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(selectFileName)));
                         }
                     }
                     else
@@ -141,7 +141,7 @@ namespace BizDraw.Controls
 
         private void button4_Click(object sender, EventArgs e)
         {
-            byte[] buffer = ((ConfigInput.PopMenu)this.o.ConfigObject).GetByte();
+            byte[] buffer = ((ConfigInput.Key_DO_Ret)this.o.ConfigObject).GetByte();
             string path = this.FDocSpace.filepath + Globel.FileName_13;
             FileStream stream = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
             stream.Write(buffer, 0, 0x30);
@@ -644,7 +644,7 @@ namespace BizDraw.Controls
             this.numericUpDown1.BorderStyle = BorderStyle.None;
             this.numericUpDown1.ForeColor = Color.FromArgb(0xdb, 0xdb, 0xdb);
             this.numericUpDown1.Location = new Point(12, 0x1f);
-            this.numericUpDown1.Maximum = new decimal(new int[] { 0xffff, 0, 0, 0 });
+            this.numericUpDown1.Maximum = new decimal(new int[] { 0x7fff, 0, 0, 0 });
             this.numericUpDown1.Minimum = new decimal(new int[] { 1, 0, 0, -2147483648 });
             this.numericUpDown1.Name = "numericUpDown1";
             this.numericUpDown1.Size = new Size(0x2f, 0x13);
@@ -696,7 +696,7 @@ namespace BizDraw.Controls
             this.numericUpDown10.BorderStyle = BorderStyle.None;
             this.numericUpDown10.ForeColor = Color.FromArgb(0xdb, 0xdb, 0xdb);
             this.numericUpDown10.Location = new Point(9, 0x1f);
-            this.numericUpDown10.Maximum = new decimal(new int[] { 0xffff, 0, 0, 0 });
+            this.numericUpDown10.Maximum = new decimal(new int[] { 0x7fff, 0, 0, 0 });
             this.numericUpDown10.Minimum = new decimal(new int[] { 1, 0, 0, -2147483648 });
             this.numericUpDown10.Name = "numericUpDown10";
             this.numericUpDown10.Size = new Size(0x2f, 0x13);
@@ -765,7 +765,7 @@ namespace BizDraw.Controls
                 {
                     if (File.Exists(this.FDocSpace.filepath + Globel.ProjectPathName + picture))
                     {
-                        this.pictureBox4.Image = new Bitmap(this.FDocSpace.filepath + Globel.ProjectPathName + picture);
+                        this.pictureBox4.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(this.FDocSpace.filepath + Globel.ProjectPathName + picture)));
                     }
                 }
                 else
@@ -791,7 +791,7 @@ namespace BizDraw.Controls
                 {
                     if (File.Exists(this.FDocSpace.filepath + Globel.ProjectPathName + picture))
                     {
-                        this.pictureNext.Image = new Bitmap(this.FDocSpace.filepath + Globel.ProjectPathName + picture);
+                        this.pictureNext.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(this.FDocSpace.filepath + Globel.ProjectPathName + picture)));
                     }
                 }
                 else

@@ -296,7 +296,7 @@ namespace BizDraw.Controls
             this.numericUpDown10.Location = new Point(0x10, 0x21);
             NumericUpDown down1 = this.numericUpDown10;
             int[] bits = new int[4];
-            bits[0] = 0xffff;
+            bits[0] = 0x7fff;
             down1.Maximum = new decimal(bits);
             NumericUpDown down2 = this.numericUpDown10;
             bits = new int[4];
@@ -368,7 +368,7 @@ namespace BizDraw.Controls
             this.numericUpDown1.Location = new Point(0x11, 0x23);
             NumericUpDown down4 = this.numericUpDown1;
             bits = new int[4];
-            bits[0] = 0xffff;
+            bits[0] = 0x7fff;
             down4.Maximum = new decimal(bits);
             NumericUpDown down5 = this.numericUpDown1;
             bits = new int[4];
@@ -577,7 +577,7 @@ namespace BizDraw.Controls
                 {
                     if (File.Exists(this.FDocSpace.filepath + Globel.ProjectPathName + picturefilename))
                     {
-                        this.pictureBox1.Image = new Bitmap(this.FDocSpace.filepath + Globel.ProjectPathName + picturefilename);
+                        this.pictureBox1.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(this.FDocSpace.filepath + Globel.ProjectPathName + picturefilename)));
                     }
                 }
                 else
@@ -603,7 +603,7 @@ namespace BizDraw.Controls
                 {
                     if (File.Exists(this.FDocSpace.filepath + Globel.ProjectPathName + picturefilename))
                     {
-                        this.pictureBox4.Image = new Bitmap(this.FDocSpace.filepath + Globel.ProjectPathName + picturefilename);
+                        this.pictureBox4.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(this.FDocSpace.filepath + Globel.ProjectPathName + picturefilename)));
                     }
                 }
                 else

@@ -177,10 +177,10 @@ namespace BizDraw.Controls
         private PageSet FPageSet;
         private void frm_SliderSet_Load(object sender, System.EventArgs e)
         {
-            UIBindingData(true);
             Comb_Iconfile.Items.Clear();
             Comb_Iconfile.Items.Add("0.icl");
             FDocSpace.LoadIconfile(Comb_Iconfile);
+            UIBindingData(true);
             int n;
             int.TryParse(((ShowBase)(o.configObject)).DataConfig, out n);
             numericUpDown6.Value = n;

@@ -43,7 +43,7 @@ namespace BizDraw.Tests
         static void OnDialog(Type dialogType, Type configType, Action<Form, SourceGrid.Grid, List<DrawObject>> test)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            UiThread.Run(() =>
             {
                 try
                 {
@@ -70,9 +70,6 @@ namespace BizDraw.Tests
                     error = e;
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
             if (error != null)
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
         }

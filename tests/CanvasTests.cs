@@ -15,7 +15,7 @@ namespace BizDraw.Tests
         static void OnCanvas(Action<DocumentArea> test)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            UiThread.Run(() =>
             {
                 try
                 {
@@ -33,9 +33,6 @@ namespace BizDraw.Tests
                     error = e;
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
             if (error != null)
             {
                 throw error;

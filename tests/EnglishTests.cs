@@ -52,7 +52,7 @@ namespace BizDraw.Tests
         static string[] WorkspaceAndPane()
         {
             string[] result = null;
-            Thread thread = new Thread(() =>
+            UiThread.Run(() =>
             {
                 using (FrmMain main = new FrmMain())
                 using (BizDraw.Controls.frm_ParamConfig pane = new BizDraw.Controls.frm_ParamConfig())
@@ -60,9 +60,6 @@ namespace BizDraw.Tests
                     result = new[] { main.Controls.OfType<BizDraw.Controls.TDocumentSpace>().First().m_DGUS.TabText, pane.Text };
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
             return result;
         }
 

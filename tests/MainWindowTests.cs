@@ -14,7 +14,7 @@ namespace BizDraw.Tests
         {
             string[] result = null;
             Exception error = null;
-            Thread thread = new Thread(() =>
+            UiThread.Run(() =>
             {
                 try
                 {
@@ -32,9 +32,6 @@ namespace BizDraw.Tests
                     error = e;
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
             if (error != null)
             {
                 throw error;

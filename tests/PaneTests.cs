@@ -16,7 +16,7 @@ namespace BizDraw.Tests
         static void OnSta(Action action)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            UiThread.Run(() =>
             {
                 try
                 {
@@ -27,9 +27,6 @@ namespace BizDraw.Tests
                     error = e;
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
             if (error != null)
             {
                 throw error;

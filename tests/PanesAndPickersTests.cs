@@ -28,7 +28,7 @@ namespace BizDraw.Tests
         void Run(Action body)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            UiThread.Run(() =>
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => Answer();
@@ -58,9 +58,6 @@ namespace BizDraw.Tests
                 }
                 timer.Dispose();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
             if ((error ?? pickError) != null)
                 throw error ?? pickError;
         }

@@ -33,7 +33,7 @@ namespace BizDraw.Tests
         {
             List<string> messages = new List<string>();
             Exception error = null;
-            Thread thread = new Thread(() =>
+            UiThread.Run(() =>
             {
                 try
                 {
@@ -99,9 +99,6 @@ namespace BizDraw.Tests
                     error = e;
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
             if (error != null)
             {
                 throw error;

@@ -28,7 +28,7 @@ namespace BizDraw.Tests
         void Run(Action body)
         {
             Exception error = null;
-            Thread thread = new Thread(() =>
+            UiThread.Run(() =>
             {
                 System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
                 answer.Tick += (s, e) => Answer();
@@ -51,9 +51,6 @@ namespace BizDraw.Tests
                 }
                 answer.Dispose();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
             if (error != null)
                 throw error;
         }

@@ -27,39 +27,9 @@ namespace BizDraw.Tests
 
         void Run(Action body)
         {
-            Exception error = null;
-            UiThread.Run(() =>
-            {
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) => Answer();
-                timer.Start();
-                try
-                {
-                    Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Config"));
-                    Globel.ProjectPathName_Simple = Globel.ProjectPathName.Trim('\\');
-                    using (FrmMain main = new FrmMain())
-                    {
-                        main.Show();
-                        Application.DoEvents();
-                        ws = main.Controls.OfType<TDocumentSpace>().First();
-                        ws.NewDocument();
-                        string output = Path.Combine(folder, Globel.ProjectPathName_Simple);
-                        foreach (string name in new[] { "0.bmp", "1.bmp" })
-                            new Bitmap(800, 480).Save(Path.Combine(output, name));
-                        ws.m_taskList.AddPictures(new[] { "0.bmp", "1.bmp" }.Select(p => Path.Combine(output, p)).ToArray());
-                        ws.m_taskList.dgvPictureList.CurrentCell = ws.m_taskList.dgvPictureList.Rows[0].Cells[1];
-                        Application.DoEvents();
-                        body();
-                    }
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-                timer.Dispose();
-            });
-            if ((error ?? pickError) != null)
-                throw error ?? pickError;
+            UiThread.WithWorkspace(Answer, w => { ws = w; UiThread.TwoPages(ws, folder); body(); });
+            if (pickError != null)
+                throw pickError;
         }
 
         void Answer()

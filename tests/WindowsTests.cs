@@ -168,6 +168,26 @@ namespace BizDraw.Tests
             });
         }
 
+        /// <summary>The page editor's menu as it opens: each item laid out inside it, the workspace's too, and run when clicked.</summary>
+        [Fact]
+        public void CanvasMenuShowsAndRunsEveryItem()
+        {
+            Run(() =>
+            {
+                DrawArea canvas = ws.tempeditor.drawArea1;
+                ContextMenuStrip menu = canvas.ContextMenuStrip;
+                menu.Show(canvas, new Point(20, 20));
+                Application.DoEvents();
+                foreach (ToolStripItem item in menu.Items.Cast<ToolStripItem>().Where(i => i.Available))    // those without a caption are hidden
+                    Assert.True(item.Visible && item.GetCurrentParent() == menu && menu.ClientRectangle.Contains(item.Bounds) && item.Width > 0, item.Text);
+                menu.Close();
+                bool about = false;
+                Dialog = f => { about |= f is AboutBox; return false; };
+                menu.Items.Cast<ToolStripItem>().Last().PerformClick();
+                Assert.True(about);
+            });
+        }
+
         [Fact]
         public void PagePictureIsSavedAtPageSize()
         {

@@ -264,8 +264,9 @@ namespace BizDraw.Controls
         }
 
         /// <summary>
-        /// TDocumentSpace hands the canvas its own page-editor menu: its items join the canvas menu,
-        /// which stays the one shown.
+        /// TDocumentSpace hands each canvas it makes its own page-editor menu: the canvas menu, which
+        /// stays the one shown, gets an item of its own for each of that menu's items, clicking it.
+        /// One item can't stand in two menus: each canvas showed them blank, or had none.
         /// </summary>
         protected override void OnContextMenuStripChanged(EventArgs e)
         {
@@ -273,9 +274,11 @@ namespace BizDraw.Controls
             if (ContextMenuStrip == menu) return;
             if (ContextMenuStrip != null)
             {
-                ToolStripItem[] items = new ToolStripItem[ContextMenuStrip.Items.Count];
-                ContextMenuStrip.Items.CopyTo(items, 0);
-                menu.Items.AddRange(items);
+                foreach (ToolStripItem item in ContextMenuStrip.Items)
+                {
+                    ToolStripItem handed = item;
+                    menu.Items.Add(handed.Text, handed.Image, delegate { handed.PerformClick(); });
+                }
             }
             ContextMenuStrip = menu;
         }

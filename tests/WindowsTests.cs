@@ -193,7 +193,7 @@ namespace BizDraw.Tests
         {
             Run(() =>
             {
-                Place(10, 10);
+                Place(10, 10).SetSelectedState(true);
                 string file = Path.Combine(folder, "page.bmp");
                 Dialog = f =>
                 {
@@ -208,6 +208,8 @@ namespace BizDraw.Tests
                 {
                     Assert.Equal(new Size(800, 480), saved.Size);
                     Assert.NotEqual(saved.GetPixel(400, 400), saved.GetPixel(30, 25));
+                    // The selected control's handles (red, round its corner at 10,10) are not drawn.
+                    Assert.Equal(saved.GetPixel(400, 400), saved.GetPixel(7, 7));
                 }
             });
         }

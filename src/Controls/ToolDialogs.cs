@@ -88,7 +88,8 @@ namespace BizDraw.Controls
         }
 
         /// <summary>
-        /// Row row of the page list drawn at the page's size: its picture, then its controls.
+        /// Row row of the page list drawn at the page's size: its picture, then its controls as the
+        /// canvas orders them, without the selection handles.
         /// </summary>
         public static Bitmap PagePicture(TDocumentSpace space, int row)
         {
@@ -106,7 +107,8 @@ namespace BizDraw.Controls
                         g.DrawImage(img, 0, 0, doc.Width, doc.Height);
                     }
                 }
-                doc.Items.Draw(g);
+                for (int i = doc.Items.Count - 1; i >= 0; i--)
+                    doc.Items[i].Draw(g);
             }
             return bmp;
         }

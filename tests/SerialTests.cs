@@ -106,6 +106,46 @@ namespace BizDraw.Tests
             return messages;
         }
 
+        /// <summary>Opened from 设置 → 串口工具, the window shows its one tab left, Files, with the file grid and its buttons.</summary>
+        [Fact]
+        public void FilesTabShowsItsGridAndButtons()
+        {
+            string[] names = { "dgvPictureList", "brnPictureChoose", "btnPictureDelOne", "btnPictureDelAll", "btnPictureUp", "btnPictureDown", "progressBar1", "button1" };
+            string[] hidden = null;
+            Exception error = null;
+            UiThread.Run(() =>
+            {
+                try
+                {
+                    using (FrmMain main = new FrmMain())
+                    using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            frmTextA form = Application.OpenForms.OfType<frmTextA>().FirstOrDefault();
+                            if (form == null || !form.Visible)
+                                return;
+                            Assert.Equal("Files", Field<TabControl>(form, "tabControl1").SelectedTab.Text);
+                            hidden = names.Where(n => !Field<Control>(form, n).Visible).ToArray();
+                            form.DialogResult = DialogResult.Cancel;
+                        };
+                        timer.Start();
+                        main.Show();
+                        Click(main.Controls.Find("myButton58", true)[0]);
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            if (error != null)
+            {
+                throw error;
+            }
+            Assert.Empty(hidden);
+        }
+
         static byte[] Bytes(int count, int seed)
         {
             byte[] bytes = new byte[count];

@@ -101,6 +101,7 @@ namespace BizDraw
             Ed_Pack1.Text = Globel.CurrPackT;
             Ed_Pack.Text = Globel.CurrPackW;
             tabPage1.Parent = null;
+            tabPage2.Show();    // the Files tab left: Mono keeps a tab that was not the selected one hidden
         }
         #endregion
 

@@ -68,7 +68,7 @@ namespace BizDraw
             { 37, w => w.tUndo_Click(null, null) }, { 38, w => w.tXCenter_Click() }, { 39, w => w.tRigth_Click() },
             { 40, w => w.tRedo_Click() }, { 41, w => w.tYCenter_Click() }, { 42, w => w.tBottom_Click() },
             { 43, w => w.tEqual_Click() }, { 44, w => w.TmpWidth_Click(null, null) }, { 45, w => w.TmpHeight_Click(null, null) },
-            { 125, w => w.showFrmAddArray() },
+            { 125, w => w.showFrmAddArray() }, { 128, w => w.toolStripButton39_Click(null, null) },
         };
 
         const int WM_COPYDATA = 74;

@@ -111,38 +111,18 @@ namespace BizDraw.Tests
         public void FilesTabShowsItsGridAndButtons()
         {
             string[] names = { "dgvPictureList", "brnPictureChoose", "btnPictureDelOne", "btnPictureDelAll", "btnPictureUp", "btnPictureDown", "progressBar1", "button1" };
+            string tab = null;
             string[] hidden = null;
-            Exception error = null;
-            UiThread.Run(() =>
+            UiThread.WithWorkspace(() =>
             {
-                try
-                {
-                    using (FrmMain main = new FrmMain())
-                    using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
-                    {
-                        timer.Tick += (s, e) =>
-                        {
-                            frmTextA form = Application.OpenForms.OfType<frmTextA>().FirstOrDefault();
-                            if (form == null || !form.Visible)
-                                return;
-                            Assert.Equal("Files", Field<TabControl>(form, "tabControl1").SelectedTab.Text);
-                            hidden = names.Where(n => !Field<Control>(form, n).Visible).ToArray();
-                            form.DialogResult = DialogResult.Cancel;
-                        };
-                        timer.Start();
-                        main.Show();
-                        Click(main.Controls.Find("myButton58", true)[0]);
-                    }
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-            });
-            if (error != null)
-            {
-                throw error;
-            }
+                frmTextA form = Application.OpenForms.OfType<frmTextA>().FirstOrDefault();
+                if (form == null || !form.Visible)
+                    return;
+                tab = Field<TabControl>(form, "tabControl1").SelectedTab.Text;
+                hidden = names.Where(n => !Field<Control>(form, n).Visible).ToArray();
+                form.DialogResult = DialogResult.Cancel;
+            }, ws => Click(ws.FindForm().Controls.Find("myButton58", true)[0]));
+            Assert.Equal("Files", tab);
             Assert.Empty(hidden);
         }
 

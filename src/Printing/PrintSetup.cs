@@ -92,7 +92,8 @@ namespace BizDraw.Printing
         /// <summary>The format from the page settings (1/100 inch) and the gaps, then the copies.</summary>
         void Apply()
         {
-            Rectangle b = pageSettings.Bounds;
+            PaperSize paper = pageSettings.PaperSize;
+            Size b = pageSettings.Landscape ? new Size(paper.Height, paper.Width) : new Size(paper.Width, paper.Height);
             Margins m = pageSettings.Margins;
             PrintEngine.Format = new PrintFormat
             {

@@ -25,6 +25,7 @@ namespace BizDraw.ConfigInput
         public void OpenFile() 
         {
             book = new HSSFWorkbook();
+            curRow = 0;
 
             DocumentSummaryInformation dsi = PropertySetFactory.CreateDocumentSummaryInformation();
             dsi.Company = "Beijing FENTAVIO";

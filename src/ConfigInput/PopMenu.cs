@@ -222,7 +222,7 @@ namespace BizDraw.ConfigInput
 			info.AddValue("Menu_Position_Y",Menu_Position_Y);
 
             info.AddValue("FEorFD", this.FEorFD);
-            info.AddValue("FTDesc", this.FEorFD);
+            info.AddValue("FTDesc", this.FTDesc);
             info.AddValue("Layer_Gama", Layer_Gama);
 		}
 
@@ -485,9 +485,9 @@ namespace BizDraw.ConfigInput
 			// Offset 32 holds ConstByte in the record, so the Y position follows at offsets 33 and
 			// 34.
 			Menu_Position_Y=(ushort)((breader[33]<<8)+breader[34]);
-            // Converts the stored 0 to 255 level back to 0 to 100 with integer division; 127 gives
-            // 12700 / 255 = 49.
-            Layer_Gama = (byte)(100 * breader[35] / 255);
+            // Converts the stored 0 to 255 level back to 0 to 100, rounding to the nearest value;
+            // 127 gives (12700 + 127) / 255 = 50.
+            Layer_Gama = (byte)((100 * breader[35] + 127) / 255);
 
 			VarStrPoint=Var_Point.ToString("X4");
 				

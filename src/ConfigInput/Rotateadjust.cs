@@ -135,7 +135,7 @@ namespace BizDraw.ConfigInput
 
 
             info.AddValue("FEorFD", FEorFD);
-            info.AddValue("FTDesc", FEorFD);
+            info.AddValue("FTDesc", FTDesc);
 
         }
         #endregion

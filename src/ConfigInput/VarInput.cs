@@ -659,7 +659,7 @@ namespace BizDraw.ConfigInput
             InShowColor = (UInt16)((breader[26] << 8) + breader[27]);
             Lib_Id = breader[28];
             Font_Hor = breader[29];
-            Layer_Gama = (byte)((100 * breader[63] / 255));
+            Layer_Gama = (byte)((100 * breader[63] + 127) / 255);
             Cusor_Color = breader[30];
             Hide_En = breader[31];
             if (breader[33] > 1)

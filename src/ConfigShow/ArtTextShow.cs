@@ -504,9 +504,15 @@ namespace BizDraw.ConfigShow
             this.Icon0 = (UInt16)((bt[12] << 8) + bt[13]);
             this.Icon_lib = bt[14];
             string[] ss = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, Icon_lib.ToString() + "*.icl");
-            if (ss.Length > 0)
+            foreach (string s in ss)
             {
-                ICOFileName = System.IO.Path.GetFileName(ss[0]);
+                string fn = System.IO.Path.GetFileName(s);
+                string lib = Icon_lib.ToString();
+                if (fn.StartsWith(lib) && (fn.Length == lib.Length || !char.IsDigit(fn[lib.Length])))
+                {
+                    ICOFileName = fn;
+                    break;
+                }
             }
             this.Icon_Mod = bt[15];
             this.N_Int = bt[16];

@@ -121,9 +121,13 @@ namespace BizDraw.ConfigShow
         {
             String sb = "";
             char c;
+            short v;
+            if (string.IsNullOrEmpty(strDecode)) return sb;
             for (int i = 0; i < strDecode.Length / 2; i++)
             {
-                c = (char)(short.Parse(strDecode.Substring(i * 2, 2), NumberStyles.HexNumber));
+                if (!short.TryParse(strDecode.Substring(i * 2, 2), NumberStyles.HexNumber, null, out v))
+                    continue;
+                c = (char)v;
                 if (c == 0x00 || c == '\r')
                     continue;
                 else

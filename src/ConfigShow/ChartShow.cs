@@ -453,6 +453,7 @@ namespace BizDraw.ConfigShow
             else
             {
                 this.ColorVP = (ushort)((bt[20] << 8) + bt[21]);
+                this.TxtColorVP = this.ColorVP.ToString("X4");
             }
             this.MUL_Y = (ushort)((bt[22] << 8) + bt[23]);
             this.CHANEL = bt[24];

@@ -577,6 +577,7 @@ SerializationInfo info, StreamingContext context)
             ctr.Text_Start = Text_Start;
             ctr.Var_Point = Var_Point;
             ctr.Var_Position = Var_Position;
+            ctr.Ver_Dis = Ver_Dis;
             ctr.Var_MS = Var_MS;
             ctr.ICOFileName = ICOFileName;
             ctr.Rolling_Dis = Rolling_Dis;

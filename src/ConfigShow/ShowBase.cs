@@ -157,6 +157,7 @@ namespace BizDraw.ConfigShow
                 VarDescAddress = Desc_Point.ToString("X4");
                 this.DataConfig = (string)info.GetValue("DataConfig", typeof(string));
                 this.DataLen = (int)info.GetUInt16("DataLen");
+                DrawRect = (Rectangle)info.GetValue("DrawRect", typeof(Rectangle));
             }
             catch { }
         }
@@ -464,9 +465,15 @@ namespace BizDraw.ConfigShow
             Mode = bt[21];
             Icon_lib = bt[22];
             string[] sFileNames = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, this.Icon_lib.ToString() + "*.icl");
-            if (sFileNames.Length > 0)
+            string sPrefix = this.Icon_lib.ToString();
+            foreach (string sFile in sFileNames)
             {
-                this.ICOFileName = System.IO.Path.GetFileName(sFileNames[0]);
+                string sName = System.IO.Path.GetFileName(sFile);
+                if (sName.Length == sPrefix.Length || !char.IsDigit(sName[sPrefix.Length]))
+                {
+                    this.ICOFileName = sName;
+                    break;
+                }
             }
             Icon_Mod = bt[23];
             VP_Mod = bt[24];
@@ -509,6 +516,9 @@ namespace BizDraw.ConfigShow
             _show.ICONLight = this.ICONLight;
             _show.BackLight = this.BackLight;
             _show.Filter_Set = this.Filter_Set;
+            _show.Var_Name = this.Var_Name;
+            _show.Sp_Mode = this.Sp_Mode;
+            _show.DrawRect = this.DrawRect;
             return _show;
         }
         public override ShowBase Clone(string VarAdder)
@@ -535,6 +545,9 @@ namespace BizDraw.ConfigShow
             _show.Desc_Point = Desc_Point;
             _show.VarDescAddress = VarDescAddress;
             _show.VarStrPoint = VarAdder;
+            _show.Var_Name = this.Var_Name;
+            _show.Sp_Mode = this.Sp_Mode;
+            _show.DrawRect = this.DrawRect;
             _show.DataConfig = this.DataConfig;
             _show.DataLen = this.DataLen;
             _show.BackMode = this.BackMode;

@@ -18,7 +18,7 @@ namespace BizDraw.ConfigShow
         }
         public override ShowBase New()
         {
-            return new TextShow();
+            return new TextShowII();
         }
         public override string Desc
         {
@@ -395,6 +395,7 @@ namespace BizDraw.ConfigShow
             c.FontY_Dot = FontY_Dot;
             c.Hor_Dis = Hor_Dis;
             c.Ver_Dis = Ver_Dis;
+            c.Var_Name = Var_Name;
             c.Pic_Id = Pic_Id;
             c.Text_End = Text_End;
             c.Text_Length = Text_Length;

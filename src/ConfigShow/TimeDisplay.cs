@@ -302,7 +302,7 @@ namespace BizDraw.ConfigShow
         {
             get
             {
-                return Decode(this.String_Code);
+                return Decode(this.String_Code ?? "");
             }
         }
         //变量显示区开始位置

@@ -222,7 +222,9 @@ namespace BizDraw.ConfigShow
             VarStrPoint = Var_Point.ToString("X4");
             Display_Mode = (byte)(bt[15] == 0 ? 0 : 1);
             Bg_color = (ushort)((bt[16] << 8) + bt[17]);
+            TextColor1 = Bg_color.ToString("X4");
             Code_color = (ushort)((bt[18] << 8) + (bt[19]));
+            TextColor2 = Code_color.ToString("X4");
         }
 
         public override ShowBase Clone()
@@ -240,7 +242,9 @@ namespace BizDraw.ConfigShow
             ct.VarDescAddress = VarDescAddress;
             ct.Display_Mode = Display_Mode;
             ct.Bg_color = Bg_color;
+            ct.TextColor1 = Bg_color.ToString("X4");
             ct.Code_color = Code_color;
+            ct.TextColor2 = Code_color.ToString("X4");
             return ct;
         }
 
@@ -260,7 +264,9 @@ namespace BizDraw.ConfigShow
             ct.VarStrPoint = VarAdder;
             ct.Display_Mode = Display_Mode;
             ct.Bg_color = Bg_color;
+            ct.TextColor1 = Bg_color.ToString("X4");
             ct.Code_color = Code_color;
+            ct.TextColor2 = Code_color.ToString("X4");
             return ct;
         }
     }

@@ -104,21 +104,43 @@ namespace BizDraw.ConfigShow
                 this.VarDis_Positon = Var_Position.X.ToString() + "," + Var_Position.Y.ToString();
 
                 this.VarStrPoint = Var_Point.ToString("X4");
-
+            }
+            catch
+            {
+            }
+            try
+            {
                 this.BackMode = info.GetByte("BackMode");//0x00
                 this.ICONLight = info.GetByte("ICONLight");//0xff
                 this.BackLight = info.GetByte("BackLight");//0x00
                 this.Filter_Set = info.GetByte("Filter_Set");//滤色
+            }
+            catch
+            {
+            }
+            try
+            {
                 this.Var_Position1 = (Cpoint)info.GetValue("Var_Position1", typeof(Cpoint));
                 this.Var_Position2 = (Cpoint)info.GetValue("Var_Position2", typeof(Cpoint));
                 this.VarDis_Positon = Var_Position.X.ToString() + "," + Var_Position.Y.ToString();
                 this.VarDis_Positon1 = Var_Position1.X.ToString() + "," + Var_Position1.Y.ToString();
                 this.VarDis_Positon2 = Var_Position2.X.ToString() + "," + Var_Position2.Y.ToString();
+            }
+            catch
+            {
+            }
+            try
+            {
                 this.Move_Mode = info.GetByte("Move_Mode");
                 this.ICON_ID = info.GetUInt16("ICON_ID");
                 this.Wide_X = info.GetUInt16("Wide_X");
                 this.Wide_Y = info.GetUInt16("Wide_Y");
-
+            }
+            catch
+            {
+            }
+            try
+            {
                 this.JpgFormat = info.GetByte("JpgFormat");
                 this.VPAddr = info.GetByte("VPAddr");
              
@@ -422,6 +444,13 @@ namespace BizDraw.ConfigShow
             set
             {
                 _VarDis_Positon1 = value;
+                string[] v1 = _VarDis_Positon1.Split(new char[] { ',' });
+                int x1 = int.Parse(v1[0]);
+                int y1 = int.Parse(v1[1]);
+                Cpoint temp = new Cpoint();
+                temp.X = (ushort)x1;
+                temp.Y = (ushort)y1;
+                Var_Position1 = temp;
             }
         }
         private Cpoint _Var_Position2;
@@ -520,6 +549,9 @@ namespace BizDraw.ConfigShow
             point2.X = (ushort)(x + Wide_X);
             point2.Y = (ushort)(y + Wide_Y);
             Var_Position2 = point2;
+            this.VarDis_Positon = x.ToString() + "," + y.ToString();
+            this.VarDis_Positon1 = x.ToString() + "," + y.ToString();
+            this.VarDis_Positon2 = point2.X.ToString() + "," + point2.Y.ToString();
 
             JpgFormat = ((bt[19] & 0x80) == 0x00) ? (byte)0x00 : (byte)0x01;//格式
             VPAddr = (byte)(bt[19] & 0x7f);

@@ -126,10 +126,10 @@ namespace BizDraw.ConfigShow
             get { return _VarDis_Positon; }
             set
             {
-                _VarDis_Positon = value;
-                string[] pp = _VarDis_Positon.Split(',');
+                string[] pp = value.Split(',');
                 int x = int.Parse(pp[0]);
                 int y = int.Parse(pp[1]);
+                _VarDis_Positon = value;
                 Cpoint point;
                 point = new Cpoint();
                 point.X = (ushort)x;

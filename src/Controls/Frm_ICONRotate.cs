@@ -124,6 +124,7 @@ namespace BizDraw.Controls
                 ICON_Xc.Value = Ffrm_ICON_Sel.SelRectangle.X;
                 ICON_Yc.Value = Ffrm_ICON_Sel.SelRectangle.Y;
             }
+            Ffrm_ICON_Sel.Dispose();
         }
 
         private void Comb_Iconfile_SelectedIndexChanged(object sender, EventArgs e)

@@ -73,6 +73,7 @@ namespace BizDraw.Controls
                         if (Objs[0] is DrawRectangle)
                         {
                             currRectangle = (DrawRectangle)Objs[0];
+                            bool bindOk = true;
                             try
                             {
                                 m_Btnproperty.o = currRectangle;
@@ -81,8 +82,9 @@ namespace BizDraw.Controls
                                 if (currRectangle.Type < 100)
                                 {
                                     checkBox1.Visible = true;
-                                    checkBox1.Checked = ((InputBase)currRectangle.configObject).Keying;
-                                    checkBox2.Checked = ((InputBase)currRectangle.configObject).IVRing;
+                                    InputBase inputCfg = currRectangle.configObject as InputBase;
+                                    checkBox1.Checked = inputCfg != null && inputCfg.Keying;
+                                    checkBox2.Checked = inputCfg != null && inputCfg.IVRing;
                                     Area_Panel.Height = 110;
                                 }
                                 else
@@ -100,12 +102,13 @@ namespace BizDraw.Controls
                             }
                             catch
                             {
+                                bindOk = false;
                             }
 
-                            numericUpDown5.Enabled = true;
-                            numericUpDown6.Enabled = true;
-                            numericUpDown7.Enabled = true;
-                            numericUpDown8.Enabled = true;
+                            numericUpDown5.Enabled = bindOk;
+                            numericUpDown6.Enabled = bindOk;
+                            numericUpDown7.Enabled = bindOk;
+                            numericUpDown8.Enabled = bindOk;
 
 
 

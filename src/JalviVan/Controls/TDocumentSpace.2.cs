@@ -134,6 +134,7 @@ namespace BizDraw.Controls
             {
                 i = Fimgview.SelectFileIndex;
             }
+            Fimgview.Dispose();
         }
 
         private void button3_Click_1(object sender, EventArgs e)

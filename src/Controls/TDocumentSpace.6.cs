@@ -120,9 +120,11 @@ namespace BizDraw.Controls
                 MessageBox.Show("请点击要阵列的控件");
                 return;
             }
-            FrmAddArray frmOrder = new FrmAddArray();
-            frmOrder.addArrayEvent += new AddArrayHandler(this.addArray);                   //事件
-            frmOrder.ShowDialog();
+            using (FrmAddArray frmOrder = new FrmAddArray())
+            {
+                frmOrder.addArrayEvent += new AddArrayHandler(this.addArray);                   //事件
+                frmOrder.ShowDialog();
+            }
         }
 
         /// <summary> 

@@ -67,7 +67,7 @@ namespace BizDraw.Controls
                 {
                     (dr.ConfigObject as IPositionFace).SetPosition(dr.Rectangle);
                     byte[] b = ((InputBase)dr.ConfigObject).GetByte();
-                    if (crch < 4800)
+                    if (crch + b.Length <= 4800)
                     {
                         b.CopyTo(TouchData, crch);
                         crch += b.Length;
@@ -77,7 +77,7 @@ namespace BizDraw.Controls
                 {
                     (dr.ConfigObject as IPositionFace).SetPosition(dr.Rectangle);
                     ((ShowBase)dr.ConfigObject).GetData();
-                    if (crcl < 9600)
+                    if (crcl + ((ShowBase)dr.ConfigObject).Data.Length <= 9600)
                     {
                         int count = ((ShowBase)dr.ConfigObject).Data.Length;
                         ((ShowBase)dr.ConfigObject).Data.CopyTo(TouchData, crcl);
@@ -435,9 +435,10 @@ namespace BizDraw.Controls
                 m_Btnproperty.Show(dockPanel1);
                 this.tabPage4_SizeChanged(null, null);
             }
-            catch
+            catch (Exception ex)
             {
                 m_taskList.dgvPictureList.SelectionChanged += new EventHandler(dgvPictureList_SelectionChanged);
+                Globel.MessageShow(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

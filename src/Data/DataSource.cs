@@ -141,37 +141,50 @@ namespace BizDraw.Data
             List<Column> list = new List<Column>();
             IDbConnection connection = this.GetConnection();
             connection.ConnectionString = this.ConnectionString;
-            connection.Open();
-            IDbCommand cmd = connection.CreateCommand();
-            cmd.CommandText = this.Query;
+            try
+            {
+                connection.Open();
+                IDbCommand cmd = connection.CreateCommand();
+                cmd.CommandText = this.Query;
 
-            // SchemaOnly returns column metadata without reading rows, so only the names are
-            // collected, in the query's column order.
-            IDataReader reader = cmd.ExecuteReader(CommandBehavior.SchemaOnly);
-            for (int i = 0; i < reader.FieldCount; i++)
-                list.Add(new Column(reader.GetName(i)));
-            reader.Close();
-            reader = null;
-            cmd.Dispose();
-            connection.Close();
+                // SchemaOnly returns column metadata without reading rows, so only the names are
+                // collected, in the query's column order.
+                IDataReader reader = cmd.ExecuteReader(CommandBehavior.SchemaOnly);
+                for (int i = 0; i < reader.FieldCount; i++)
+                    list.Add(new Column(reader.GetName(i)));
+                reader.Close();
+                reader = null;
+                cmd.Dispose();
+            }
+            finally
+            {
+                connection.Close();
+                connection.Dispose();
+            }
             return list;
         }
         private void BeginInitialize()
         {
             IDbConnection connection = this.GetConnection();
             connection.ConnectionString = this.ConnectionString;
-            connection.Open();
-            IDbCommand cmd = connection.CreateCommand();
-            cmd.CommandText = this.Query;
-            // The adapter reuses the command bound to the already opened connection; Fill leaves
-            // an opened connection open, hence the explicit Close afterwards.
-            IDbDataAdapter adapter = GetAdatpter();
-            adapter.SelectCommand = cmd;
-            DataSet ds = new DataSet();
-            adapter.Fill(ds);
-            // Only the first result set is kept; a query that returns none makes this index throw.
-            dataContainer = ds.Tables[0];
-            connection.Close();
+            try
+            {
+                connection.Open();
+                IDbCommand cmd = connection.CreateCommand();
+                cmd.CommandText = this.Query;
+                // The adapter reuses the command bound to the already opened connection; Fill leaves
+                // an opened connection open, hence the explicit Close afterwards.
+                IDbDataAdapter adapter = GetAdatpter();
+                adapter.SelectCommand = cmd;
+                DataSet ds = new DataSet();
+                adapter.Fill(ds);
+                // Only the first result set is kept; a query that returns none makes this index throw.
+                dataContainer = ds.Tables[0];
+            }
+            finally
+            {
+                connection.Close();
+            }
         }
         /// <summary>
         /// 结束初始化

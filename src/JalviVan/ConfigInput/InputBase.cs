@@ -562,6 +562,8 @@ namespace BizDraw.ConfigInput
         public virtual InputBase Clone()
         {
             InputBase temp = new InputBase();
+            temp.DataConfig = this.DataConfig;
+            temp.DataLen = this.DataLen;
             temp.AreaEnd = this.AreaEnd;
             temp.AreaStart = this.AreaStart;
             temp.Pic_Id = this.Pic_Id;
@@ -583,6 +585,8 @@ namespace BizDraw.ConfigInput
         public virtual InputBase Clone(string Vpadder)
         {
             InputBase temp = new InputBase();
+            temp.DataConfig = this.DataConfig;
+            temp.DataLen = this.DataLen;
             temp.AreaEnd = this.AreaEnd;
             temp.AreaStart = this.AreaStart;
             temp.Pic_Id = this.Pic_Id;

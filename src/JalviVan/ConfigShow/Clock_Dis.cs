@@ -109,9 +109,14 @@ namespace BizDraw.ConfigShow
             this.Icon_Second_Central = point;
             this.Icon_lib = bt[30];
             string[] files = Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, this.Icon_lib.ToString() + "*.icl");
-            if (files.Length > 0)
+            foreach (string file in files)
             {
-                this.ICOFileName = Path.GetFileName(files[0]);
+                string name = Path.GetFileName(file);
+                if (name.Length > this.Icon_lib.ToString().Length && !char.IsDigit(name[this.Icon_lib.ToString().Length]))
+                {
+                    this.ICOFileName = name;
+                    break;
+                }
             }
             this.VarDis_Positon = this.Xc.ToString() + "," + this.Yc.ToString();
             this.VarStrPoint = this.Var_Point.ToString("X4");

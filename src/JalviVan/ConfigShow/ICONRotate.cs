@@ -258,9 +258,14 @@ namespace BizDraw.ConfigShow
             VP_Mode = (bt[26] );
             Icon_lib = bt[27];
             string[] files = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, Icon_lib.ToString() + "*.icl");
-            if (files.Length > 0)
+            foreach (string f in files)
             {
-                ICOFileName = System.IO.Path.GetFileName(files[0]);
+                string fn = System.IO.Path.GetFileName(f);
+                if (!char.IsDigit(fn[Icon_lib.ToString().Length]))
+                {
+                    ICOFileName = fn;
+                    break;
+                }
             }
             Mode = bt[28];
             Filter_Set = bt[29];

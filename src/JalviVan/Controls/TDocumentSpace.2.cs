@@ -151,6 +151,7 @@ namespace BizDraw.Controls
             {
                 i = Fimgview.SelectFileIndex;
             }
+            Fimgview.Dispose();
         }
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)

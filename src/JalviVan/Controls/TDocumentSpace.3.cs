@@ -163,7 +163,7 @@ namespace BizDraw.Controls
                                     }
                                     else
                                     {
-                                        if (item_Count2 > Globel.VarCount)
+                                        if (item_Count2 >= Globel.VarCount)
                                             break;
                                     }
 
@@ -263,10 +263,11 @@ namespace BizDraw.Controls
                                                             }
                                                         }
                                                       
-                                                        bytess.CopyTo(InitData, addr_h);
+                                                        System.Array.Copy(bytess, 0, InitData, addr_h, rrt.ConfigObject is ScrTextShow ? bytess.Length : Math.Min(bytess.Length, Res_Len));
                                                     }
                                                     catch
                                                     {
+                                                        throw;
                                                     }
                                                     break;
                                                 case 41:	// 64位

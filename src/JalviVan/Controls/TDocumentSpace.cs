@@ -349,10 +349,14 @@ namespace BizDraw.Controls
 
                         ReadNPrj();
 
+                        this.m_taskList.dgvPictureList.SelectionChanged += new EventHandler(dgvPictureList_SelectionChanged);
                         return true;
                     }
                     else
-                         return false;
+                    {
+                        this.m_taskList.dgvPictureList.SelectionChanged += new EventHandler(dgvPictureList_SelectionChanged);
+                        return false;
+                    }
 
                 }
                 else
@@ -577,6 +581,7 @@ namespace BizDraw.Controls
                     Bitmap img = new Bitmap(new MemoryStream(File.ReadAllBytes(sPicfileName)));
                     img = KiRotate(img, i);
                     img.Save(sPicfileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                    img.Dispose();
                 }
             }
             #endregion

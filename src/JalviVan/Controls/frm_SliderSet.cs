@@ -170,6 +170,7 @@ namespace BizDraw.Controls
                 Var_Address.Text = FPageSet.SelParam.ParamAddress.ToString();
                 Ed_Varms.Text = FPageSet.SelParam.ParamMS.ToString();
             }
+            FPageSet.Dispose();
         }
         #endregion
         private frm_ICON_Sel Ffrm_ICON_Sel;
@@ -216,6 +217,7 @@ namespace BizDraw.Controls
                 {
                     ICO_ID.Value = Ffrm_ICON_Sel.SelICONID;
                 }
+                Ffrm_ICON_Sel.Dispose();
             }
         }
 

@@ -131,7 +131,7 @@ namespace BizDraw.Objects
 
                 for (int i = 0; i < dat.Length; i++)
                 {
-                    x = Rectangle.Width / dat.Length * i + Rectangle.Left;
+                    x = (float)Rectangle.Width / dat.Length * i + Rectangle.Left;
                     y = dat[i] + Rectangle.Top;
 
                     np[i] = new PointF(x, y);
@@ -151,6 +151,7 @@ namespace BizDraw.Objects
                     objGraphics.DrawCurve(curvepen1, np1, Tension); 
 
                 }
+                curvepen1.Dispose();
                 return np; 
 
         }
@@ -166,7 +167,7 @@ namespace BizDraw.Objects
         /// </summary>
         public override byte[] BuildDrawStr()
         {
-            byte[] Mybyte = new byte[8 + PointNumber * 2];
+            byte[] Mybyte = new byte[9 + PointNumber * 2];
             Mybyte[0] = 0xAA;
             Mybyte[1] = 0x76;
             Mybyte[2] = (byte)(Rectangle.Left >> 8);
@@ -221,6 +222,7 @@ namespace BizDraw.Objects
                     g.DrawLine(pen1, StartPoint, EndPoint);
 
                 }
+                pen1.Dispose();
             }
             else
             {

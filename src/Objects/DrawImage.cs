@@ -30,7 +30,10 @@ namespace BizDraw.Objects
             set
             {
                 picturePath = value;
-                this.Picture = new Bitmap(value);
+                using (Bitmap loaded = new Bitmap(value))
+                {
+                    this.Picture = new Bitmap(loaded);
+                }
             }
         }
 

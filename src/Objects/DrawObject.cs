@@ -339,10 +339,11 @@ namespace BizDraw.Objects
 				SolidBrush brush = new SolidBrush(Color.Red);
 				// With HandleCount 16, handles 1 to 8 are filled red here and handles 9 to 16
 				// black in the loop below; with 8 or fewer handles, no black ones are drawn.
-				for (int i= 1; i <= HandleCount/2; i ++)
+				for (int i= 1; i <= Math.Min(8, HandleCount); i ++)
 				{
 					g.FillRectangle(brush, GetHandleRectangle(i));
 				}
+				brush.Dispose();
 				brush = new SolidBrush(Color.Black);
                 for (int i = 9; i <= HandleCount; i++)
 				{

@@ -239,7 +239,7 @@ namespace BizDraw.Objects
             int showtype;
             foreach (DrawObject o in this)
             {
-                showtype = ((DrawRectangle)o).Showtype;
+                showtype = o is DrawRectangle ? ((DrawRectangle)o).Showtype : 0;
                 if (showtype == 0)
                 {
                     if (o.IntersectsWith(rectangle)) o.SetSelectedState(true);
@@ -267,7 +267,7 @@ namespace BizDraw.Objects
             int showtype;
             foreach (DrawObject o in this)
             {
-                showtype = ((DrawRectangle)o).Showtype;
+                showtype = o is DrawRectangle ? ((DrawRectangle)o).Showtype : 0;
                 if (showtype == 0)
                 {
                     o.SetSelectedState(true);

@@ -286,6 +286,7 @@ namespace BizDraw.PropertyConfig
                  r.Bottom.ToString();
                 grid[13, 2].Editor.SetCellValue(c, s);
             }
+            dw.Dispose();
         }
 
 
@@ -306,10 +307,13 @@ namespace BizDraw.PropertyConfig
                 System.Drawing.Point s = new System.Drawing.Point(r.Left, r.Top);
                 grid[19, 2].Editor.SetCellValue(c,s );
             }
+            dw.Dispose();
         }
 
         void CellButton_Click(object sender, EventArgs e)
         {
+            if (Fimgview != null)
+                Fimgview.Dispose();
             Fimgview = new BizDraw.Controls.frm_imgview();
             Fimgview.SetArea = true;
             Fimgview.FDocSpace = FDocSpace;
@@ -522,7 +526,10 @@ namespace BizDraw.PropertyConfig
             e.DrawFocusRectangle();
             if (e.Index >= 0)
             {
-                e.Graphics.DrawString(listBox1.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+                using (SolidBrush textBrush = new SolidBrush(e.ForeColor))
+                {
+                    e.Graphics.DrawString(listBox1.Items[e.Index].ToString(), e.Font, textBrush, e.Bounds);
+                }
             }
 
         }
@@ -758,7 +765,11 @@ namespace BizDraw.PropertyConfig
 
                     using (System.Drawing.Drawing2D.LinearGradientBrush brush = new LinearGradientBrush(area, Color.RoyalBlue, Color.WhiteSmoke, LinearGradientMode.Vertical))
                     {
-                        graphics.Graphics.FillRegion(brush, new Region(rect.ToGraphicsPath()));
+                        using (var path = rect.ToGraphicsPath())
+                        using (Region region = new Region(path))
+                        {
+                            graphics.Graphics.FillRegion(brush, region);
+                        }
                     }
 
                     DevAge.Drawing.Utilities.DrawRoundedRectangle(graphics.Graphics, rect, Pens.RoyalBlue);

@@ -145,6 +145,23 @@ namespace BizDraw.PropertyConfig
         }
 
         /// <summary>
+        /// Reads the row 7 text as a base-2 number; returns false when the text is empty or is not
+        /// a valid binary value, leaving value at zero.
+        /// </summary>
+        private static bool TryParseBits(string text, out ushort value)
+        {
+            value = 0;
+            try
+            {
+                value = Convert.ToUInt16(Convert.ToInt32(text, 2));
+                return true;
+            }
+            catch (FormatException) { return false; }
+            catch (OverflowException) { return false; }
+            catch (ArgumentException) { return false; }
+        }
+
+        /// <summary>
         /// Rebuilds the list from objects, naming each entry after its bitIcon's Var_Name.
         /// Selecting entry 0 from the cleared, unselected state fires
         /// listBox1_SelectedIndexChanged, which first saves the grid into the old CurrObj if there
@@ -459,6 +476,7 @@ namespace BizDraw.PropertyConfig
                 SourceGrid.CellContext context1 = new SourceGrid.CellContext(grid, new SourceGrid.Position(7, 2));
 				grid[7,2].Editor.SetCellValue(context1, Convert.ToString(frm.bitValue, 2).PadLeft(16, '0'));
             }
+            frm.Dispose();
         }
         /// <summary>
         /// Opens the icon selector on the library chosen in row 8, with the path built as
@@ -487,6 +505,7 @@ namespace BizDraw.PropertyConfig
                 else
                 {
                 }
+                Ffrm_ICON_Sel.Dispose();
             }
             
         }
@@ -515,6 +534,7 @@ namespace BizDraw.PropertyConfig
                 else
                 {
                 }
+                Ffrm_ICON_Sel.Dispose();
             }
         }
 
@@ -541,6 +561,7 @@ namespace BizDraw.PropertyConfig
                 else
                 {
                 }
+                Ffrm_ICON_Sel.Dispose();
             }
         }
 
@@ -567,6 +588,7 @@ namespace BizDraw.PropertyConfig
                 else
                 {
                 }
+                Ffrm_ICON_Sel.Dispose();
             }
         }
         /// <summary>
@@ -610,7 +632,9 @@ namespace BizDraw.PropertyConfig
             
             ((BizDraw.ConfigShow.bitIcon)obj.ConfigObject).DIS_MOV =Convert.ToUInt16( (grid[6, 2]).ToString());
             
-            ((BizDraw.ConfigShow.bitIcon)obj.ConfigObject).Act_Bit_Set = Convert.ToUInt16(Convert.ToInt32((grid[7, 2]).ToString(),2));
+            ushort bits;
+            if (TryParseBits((grid[7, 2]).ToString(), out bits))
+                ((BizDraw.ConfigShow.bitIcon)obj.ConfigObject).Act_Bit_Set = bits;
             
             ((BizDraw.ConfigShow.bitIcon)obj.ConfigObject).ICOFileName = (grid[8, 2]).ToString();
             ((BizDraw.ConfigShow.bitIcon)obj.ConfigObject).Icon_lib = (byte)FDocSpace.Get_DigitName((grid[8, 2]).ToString());
@@ -709,7 +733,9 @@ namespace BizDraw.PropertyConfig
                 }
                 if ((grid[7, 0]).ToString().ToUpper() == "TRUE")
                 {
-                    ((BizDraw.ConfigShow.bitIcon)obj.ConfigObject).Act_Bit_Set = Convert.ToUInt16(Convert.ToInt32((grid[7, 2]).ToString(),2));
+                    ushort bits;
+                    if (TryParseBits((grid[7, 2]).ToString(), out bits))
+                        ((BizDraw.ConfigShow.bitIcon)obj.ConfigObject).Act_Bit_Set = bits;
                 }
                 // Ticking row 8 sets both the file name and Icon_lib from it, keeping the two
                 // consistent on every object.
@@ -815,7 +841,8 @@ namespace BizDraw.PropertyConfig
             e.DrawBackground();
             e.DrawFocusRectangle();
             if (e.Index >= 0)
-                e.Graphics.DrawString(listBox1.Items[e.Index].ToString(), e.Font, new SolidBrush (e.ForeColor), e.Bounds); //文本显示
+                using (SolidBrush brush = new SolidBrush(e.ForeColor))
+                    e.Graphics.DrawString(listBox1.Items[e.Index].ToString(), e.Font, brush, e.Bounds); //文本显示
         }
 
         /// <summary>

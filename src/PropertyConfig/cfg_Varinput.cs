@@ -729,6 +729,7 @@ namespace BizDraw.PropertyConfig
                 grid[18, 2].Editor.SetCellValue(cc, p);
 
             }
+            fom.Dispose();
         }
         private void CellButton_Click(object sender, EventArgs e)
         {
@@ -752,6 +753,7 @@ namespace BizDraw.PropertyConfig
                 cc = new CellContext(grid, new Position(16, 2));
                 grid[16, 2].Editor.SetCellValue(cc, fileI);
             }
+            Fimgview.Dispose();
 
         }
         private void CellButton_Dis_Click(object sender, EventArgs e)
@@ -777,6 +779,7 @@ namespace BizDraw.PropertyConfig
                 grid[9, 2].Editor.SetCellValue(cc, p);
 
             }
+            fom.Dispose();
         }
         private void button2_Click(object sender, EventArgs e)
         {
@@ -845,6 +848,8 @@ namespace BizDraw.PropertyConfig
         {
             ushort VarStr = 0;
             CellContext cc;
+            if (checkBox2.Checked && grid[3, 0].ToString().ToUpper() == "TRUE" && !ushort.TryParse(grid[3, 2].ToString(), System.Globalization.NumberStyles.HexNumber, null, out VarStr))
+                return;
             for (int i = 0; i < listBox1.Items.Count; i++)
             {
                 DrawObject o = ((ObjListItem)listBox1.Items[i]).obj;
@@ -928,7 +933,7 @@ namespace BizDraw.PropertyConfig
                 }
                 if (grid[15, 0].ToString().ToUpper() == "TRUE")
                 {
-                    ((VarInput)o.ConfigObject).Pic_KB = (byte)Convert.ToInt16(grid[16, 2].ToString());
+                    ((VarInput)o.ConfigObject).Pic_KB = Convert.ToInt16(grid[16, 2].ToString());
                     string s2 = grid[17, 2].ToString();
                     string[] sa = s2.Split(',');
                     if (sa.Length > 3)
@@ -1029,7 +1034,8 @@ namespace BizDraw.PropertyConfig
             e.DrawBackground();
             e.DrawFocusRectangle();
             if(e.Index >= 0)
-            e.Graphics.DrawString(listBox1.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor))
+                e.Graphics.DrawString(listBox1.Items[e.Index].ToString(), e.Font, brush, e.Bounds);
         }
         private void listBox1_DoubleClick(object sender, EventArgs e)
         {

@@ -89,10 +89,13 @@ namespace BizDraw.PropertyFrm
                 // The image is scaled into a 64 by 64 box centred across the width, 4 pixels from
                 // the top; for a width of 72 the box starts at x = 4.
                 e.Graphics.DrawImage(imageShow, new Rectangle((this.ClientRectangle.Width /2 - 32), 4, 64,64), 0, 0, imageShow.Width, imageShow.Height, GraphicsUnit.Pixel);
-                StringFormat format = new StringFormat(System.Drawing.StringFormatFlags.DirectionRightToLeft);
-                format.LineAlignment = StringAlignment.Center;
-                format.Alignment = StringAlignment.Center;
-                e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(fontColor), new RectangleF(0, 72, this.ClientRectangle.Width, (this.ClientRectangle.Height - 70)), format);
+                using (StringFormat format = new StringFormat(System.Drawing.StringFormatFlags.DirectionRightToLeft))
+                using (SolidBrush brush = new SolidBrush(fontColor))
+                {
+                    format.LineAlignment = StringAlignment.Center;
+                    format.Alignment = StringAlignment.Center;
+                    e.Graphics.DrawString(this.Text, this.Font, brush, new RectangleF(0, 72, this.ClientRectangle.Width, (this.ClientRectangle.Height - 70)), format);
+                }
             }
         }
         private void MyButton_MouseMove(object sender, MouseEventArgs e)
@@ -104,6 +107,7 @@ namespace BizDraw.PropertyFrm
             }
             if (imageMove != null) imageShow = imageMove;
             this.fontColor = Color.FromArgb(17, 150, 219);
+            this.Invalidate();
         }
         private void MyButton_MouseLeave(object sender, EventArgs e)
         {
@@ -114,6 +118,7 @@ namespace BizDraw.PropertyFrm
             // The default image is restored even when ImageMove was never set.
             imageShow = imageM;
             this.fontColor = Color.Black;
+            this.Invalidate();
         }
 
         #region 组件设计器生成的代码

@@ -177,8 +177,11 @@ namespace BizDraw.Serial
                                 }
                                 else
                                 {
+                                    byte[] all = new byte[bufferindex + num];
+                                    Array.Copy(accBuff, all, bufferindex);
+                                    buff.CopyTo(all, bufferindex);
                                     AccFlag = true;
-                                    SerialAcceptData(buff);
+                                    SerialAcceptData(all);
                                 }
                                 break;
                             }

@@ -63,8 +63,8 @@ namespace BizDraw.Tools
 		private int resizedObjectHandle;
 
        /// <summary>
-       /// Object pressed in click mode; it is set on down and cleared only when the button is
-       /// released over it.
+       /// Object pressed in click mode; it is reset and set on down, and cleared when the button
+       /// is released over it.
        /// </summary>
        DrawObject o1=null;
         
@@ -85,6 +85,7 @@ namespace BizDraw.Tools
             int iCount = drawArea.Document.Items.Count;
            if(OnClick)
            {
+               o1 = null;
                // HitTest returns 0 when the point is on an object's body, and the first item in
                // list order wins.
                for (int i = 0; i < iCount; ++i)
@@ -408,6 +409,8 @@ namespace BizDraw.Tools
                {
                    // The document is cloned into BackItems after the resize, as a snapshot of the
                    // new state.
+                   if (resizedObject != null)
+                       resizedObject.Normalize();
                    drawArea.Document.BackItems.Add(drawArea.Document.Clone());
                    selectMode = SelectionMode.None;
                }

@@ -694,7 +694,7 @@ namespace BizDraw.ConfigInput
                  FEorFD = false;
 
              Var_Name = Desc;
-             Layer_Gama = (byte)(100 * bt[54] / 255);
+             Layer_Gama = (byte)((100 * bt[54] + 127) / 255);
          }
 
          /// <summary>

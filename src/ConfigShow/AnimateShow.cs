@@ -284,8 +284,8 @@ namespace BizDraw.ConfigShow
            this.BackMode=bt[26];
            if (this.BackMode > 0)
                this.BackMode -= 1;
-           this.ICONLight=(byte)(100*bt[27]/255);
-           this.BackLight = (byte)(100 * bt[28] / 255);
+           this.ICONLight=(byte)((100*bt[27]+127)/255);
+           this.BackLight = (byte)((100 * bt[28] + 127) / 255);
            this.ShowTime=bt[29];
            this.ShowMode=bt[30];
            this.Filter_Set=bt[31];

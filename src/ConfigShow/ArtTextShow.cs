@@ -531,8 +531,8 @@ namespace BizDraw.ConfigShow
 
             this.BackMode = bt[20];
             if (this.BackMode > 0) this.BackMode -= 1;
-            this.ICONLight = (byte)((100 * bt[21]) / 255);
-            this.BackLight = (byte)((100 * bt[22]) / 255);
+            this.ICONLight = (byte)((100 * bt[21] + 127) / 255);
+            this.BackLight = (byte)((100 * bt[22] + 127) / 255);
             this.Filter_Set = bt[23];
 
         }

@@ -428,8 +428,8 @@ namespace BizDraw.ConfigShow
             BackMode = bt[22];
             if (BackMode > 0)
                 BackMode = (byte)(BackMode - 1);
-            ICONLight = (byte)(100 * bt[23] / 255);
-            BackLight = (byte)(100 * bt[24] / 255);
+            ICONLight = (byte)((100 * bt[23] + 127) / 255);
+            BackLight = (byte)((100 * bt[24] + 127) / 255);
             Filter_Set = (byte)bt[25];
         }
 

@@ -483,8 +483,8 @@ namespace BizDraw.ConfigShow
             BackMode = bt[25];
             if (BackMode > 0)
                 BackMode -= 1;
-            ICONLight = (byte)(100 * bt[26] / 255);
-            BackLight = (byte)(100 * bt[27] / 255);
+            ICONLight = (byte)((100 * bt[26] + 127) / 255);
+            BackLight = (byte)((100 * bt[27] + 127) / 255);
             Filter_Set = bt[28];
         }
         public override ShowBase Clone()

@@ -269,9 +269,14 @@ namespace BizDraw.ConfigShow
 
            Icon_lib = bt[24];
            string[] lst=System.IO.Directory.GetFiles(Globel.PrjFilePath+Globel.ProjectPathName,this.Icon_lib.ToString()+"*.icl");
-           if(lst.Length>0)
+           foreach (string file in lst)
            {
-               this.ICOFileName = Path.GetFileName(lst[0]);
+               string name = Path.GetFileName(file);
+               if (!char.IsDigit(name[this.Icon_lib.ToString().Length]))
+               {
+                   this.ICOFileName = name;
+                   break;
+               }
            }
            Mode = bt[25];
 

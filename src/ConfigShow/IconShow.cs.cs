@@ -413,9 +413,14 @@ namespace BizDraw.ConfigShow
 
             //根据库文件名读取icon 	
             string[] files = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, Icon_lib.ToString() + "*.icl");
-            if (files.Length > 0)
+            foreach (string file in files)
             {
-                this.ICOFileName = Path.GetFileName(files[0]);
+                string name = Path.GetFileName(file);
+                if (!char.IsDigit(name[Icon_lib.ToString().Length]))
+                {
+                    this.ICOFileName = name;
+                    break;
+                }
             }
             Mode = bt[21];
 

@@ -198,8 +198,15 @@ namespace BizDraw.ConfigShow
             DIS_MOV = (ushort)((bt[28] << 8) + bt[29]);
             Filter_Set = bt[30];
             string[] files = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, Icon_lib.ToString() + "*.icl");
-            if (files.Length > 0)
-                ICOFileName = System.IO.Path.GetFileName(files[0]);
+            foreach (string file in files)
+            {
+                string name = System.IO.Path.GetFileName(file);
+                if (!char.IsDigit(name[Icon_lib.ToString().Length]))
+                {
+                    ICOFileName = name;
+                    break;
+                }
+            }
         }
 
         public override ShowBase Clone()

@@ -74,6 +74,30 @@ namespace BizDraw.Tests
             new object[] { "ConfigShow.DW_ProcessBar", "VarStrPoint=1234;BorderColor=1;ForeColor=2;BackColor=3;V_Max=100;V_Min=-5;IsShowRate=True;IsFillBack=False;IsShowBorder=True;Orientation=1;VarType=1;VP_RT=4660" },
         };
 
+        // Levels given in percent and stored as 0 to 255: 50 is stored as 127.
+        public static IEnumerable<object[]> HalfLevels => new[]
+        {
+            new object[] { "ConfigInput.VarInput", "Layer_Gama=50" },
+            new object[] { "ConfigInput.PopMenu", "Layer_Gama=50" },
+            new object[] { "ConfigInput.TextInput", "Layer_Gama=50" },
+        };
+
+        public static IEnumerable<object[]> HalfLights => new[]
+        {
+            new object[] { "ConfigShow.IconShow", "ICONLight=50;BackLight=50" },
+            new object[] { "ConfigShow.AnimateShow", "ICONLight=50;BackLight=50" },
+            new object[] { "ConfigShow.SliderShow", "ICONLight=50;BackLight=50" },
+            new object[] { "ConfigShow.ArtTextShow", "ICONLight=50;BackLight=50" },
+        };
+
+        // Fields that only the project and a copy keep.
+        public static IEnumerable<object[]> Named => new[]
+        {
+            new object[] { "ConfigShow.SliderShow", "Var_Name=Speed;Sp_Mode=True" },
+            new object[] { "ConfigShow.TextShowII", "Var_Name=Speed" },
+            new object[] { "ConfigShow.Two_Dimension", "TextColor1=F800;TextColor2=001F" },
+        };
+
         static readonly string[] TouchKeys = { "VarInput", "PopMenu", "IncManager", "DragManager", "RtcInput", "KeyCodeReturn", "TextInput",
             "ParamCofig", "Key_DO_Ret", "Rotateadjust", "SwipeAdjust", "SwipePage", "ICONDragManager", "BitButton" };
 
@@ -176,6 +200,7 @@ namespace BizDraw.Tests
 
         [Theory]
         [MemberData(nameof(Touch))]
+        [MemberData(nameof(HalfLevels))]
         public void TouchRecordReadsBackAsTheSameControl(string type, string fields)
         {
             InputBase a = NewTouch(type, fields);
@@ -191,6 +216,7 @@ namespace BizDraw.Tests
 
         [Theory]
         [MemberData(nameof(Shows))]
+        [MemberData(nameof(HalfLights))]
         public void DisplayRecordReadsBack(string type, string fields)
         {
             fields = fields.Split('|')[0];
@@ -207,6 +233,7 @@ namespace BizDraw.Tests
         [Theory]
         [MemberData(nameof(Touch))]
         [MemberData(nameof(Shows))]
+        [MemberData(nameof(Named))]
         public void SaveAndCopyKeepEveryField(string type, string fields)
         {
             fields = fields.Replace('|', ';');
@@ -306,6 +333,23 @@ namespace BizDraw.Tests
 
             TimeDisplay t = new TimeDisplay { String_Code = new string('4', 40) };
             t.GetData();
+        }
+
+        // Library 7 is asked for while the project folder holds only library 75.
+        [Theory]
+        [InlineData("ConfigShow.SliderShow")]
+        [InlineData("ConfigShow.ArtTextShow")]
+        [InlineData("ConfigShow.IconShow")]
+        [InlineData("ConfigShow.AnimateShow")]
+        [InlineData("ConfigShow.bitIcon")]
+        [InlineData("ConfigShow.ICONRotate")]
+        [InlineData("ConfigShow.Clock_Dis")]
+        public void ImportBindsOnlyTheIconLibraryOfItsNumber(string type)
+        {
+            File.WriteAllBytes(Globel.PrjFilePath + Globel.ProjectPathName + "75.icl", new byte[0]);
+            ShowBase imported = (ShowBase)Make(type);
+            imported.CreatFromByte(Record(NewShow(type, "Icon_lib=7")));
+            Assert.NotEqual("75.icl", imported.ICOFileName);
         }
 
         [Fact]

@@ -157,7 +157,7 @@ namespace BizDraw.Tests
             return a;
         }
 
-        // The 13-file reader's choice (TDocumentSpace.4 ReCreatInputFile): class by byte 15 when byte 14 is FE or FD.
+        // The 13-file reader's choice (TDocumentSpace.Import ReCreatInputFile): class by byte 15 when byte 14 is FE or FD.
         static InputBase ReadTouch(byte[] rec)
         {
             InputBase o;

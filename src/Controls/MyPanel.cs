@@ -88,16 +88,16 @@ namespace BizDraw.Controls
             SizeF strSize = e.Graphics.MeasureString(this.Text, this.Font);
             using (Pen pen = new Pen(penColor))
             {
-            // The lines sit at half the caption height and leave a gap from x=8 to the caption
-            // width plus 8 around the text drawn at x=10; a 60×16 caption puts the top edge at y=8
-            // and resumes it at x=68.
-            e.Graphics.DrawLine(pen, 1, strSize.Height / 2, 8, strSize.Height / 2);
-            e.Graphics.DrawLine(pen, strSize.Width + 8, strSize.Height / 2, this.Width - 2, strSize.Height / 2);
-            e.Graphics.DrawLine(pen, 1, strSize.Height / 2, 1, this.Height - 2);
-            // The right and bottom edges use Width-2 and Height-2 so they stay inside the client
-            // area.
-            e.Graphics.DrawLine(pen, 1, this.Height - 2, this.Width - 2, this.Height - 2);
-            e.Graphics.DrawLine(pen, this.Width - 2, strSize.Height / 2, this.Width - 2, this.Height - 2);
+                // The lines sit at half the caption height and leave a gap from x=8 to the caption
+                // width plus 8 around the text drawn at x=10; a 60×16 caption puts the top edge at y=8
+                // and resumes it at x=68.
+                e.Graphics.DrawLine(pen, 1, strSize.Height / 2, 8, strSize.Height / 2);
+                e.Graphics.DrawLine(pen, strSize.Width + 8, strSize.Height / 2, this.Width - 2, strSize.Height / 2);
+                e.Graphics.DrawLine(pen, 1, strSize.Height / 2, 1, this.Height - 2);
+                // The right and bottom edges use Width-2 and Height-2 so they stay inside the client
+                // area.
+                e.Graphics.DrawLine(pen, 1, this.Height - 2, this.Width - 2, this.Height - 2);
+                e.Graphics.DrawLine(pen, this.Width - 2, strSize.Height / 2, this.Width - 2, this.Height - 2);
             }
         }
         protected override void Dispose(bool disposing)

@@ -507,8 +507,7 @@ namespace BizDraw.ConfigShow
             foreach (string s in ss)
             {
                 string fn = System.IO.Path.GetFileName(s);
-                string lib = Icon_lib.ToString();
-                if (fn.StartsWith(lib) && (fn.Length == lib.Length || !char.IsDigit(fn[lib.Length])))
+                if (!char.IsDigit(fn[Icon_lib.ToString().Length]))
                 {
                     ICOFileName = fn;
                     break;

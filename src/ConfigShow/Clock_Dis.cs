@@ -112,7 +112,7 @@ namespace BizDraw.ConfigShow
             foreach (string file in files)
             {
                 string name = Path.GetFileName(file);
-                if (name.Length > this.Icon_lib.ToString().Length && !char.IsDigit(name[this.Icon_lib.ToString().Length]))
+                if (!char.IsDigit(name[this.Icon_lib.ToString().Length]))
                 {
                     this.ICOFileName = name;
                     break;

@@ -465,11 +465,10 @@ namespace BizDraw.ConfigShow
             Mode = bt[21];
             Icon_lib = bt[22];
             string[] sFileNames = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, this.Icon_lib.ToString() + "*.icl");
-            string sPrefix = this.Icon_lib.ToString();
             foreach (string sFile in sFileNames)
             {
                 string sName = System.IO.Path.GetFileName(sFile);
-                if (sName.Length == sPrefix.Length || !char.IsDigit(sName[sPrefix.Length]))
+                if (!char.IsDigit(sName[this.Icon_lib.ToString().Length]))
                 {
                     this.ICOFileName = sName;
                     break;

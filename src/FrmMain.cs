@@ -71,7 +71,7 @@ namespace BizDraw
             { 125, w => w.showFrmAddArray() }, { 128, w => w.toolStripButton39_Click(null, null) },
         };
 
-        const int WM_COPYDATA = 74;
+        internal const int WM_COPYDATA = 74;
         private ClassLanguage classlanguage = new ClassLanguage();
         internal TabControl tabControl1;
         internal Button btnDebug;

@@ -15,11 +15,11 @@ namespace BizDraw.ConfigInput
         HSSFWorkbook book;
         ISheet cursheet;
         private int curRow = 0;
-        string mm;
+        string _fileName;
         public string fileName 
         {
-            get { return mm; }
-            set { mm = value; }
+            get { return _fileName; }
+            set { _fileName = value; }
         }
 
         public void OpenFile() 

@@ -87,19 +87,19 @@ namespace BizDraw.Controls
                 DrawObject dro = (DrawObject)d.Clone();
                 Globel.tmpclipBoard.Add(dro);
             }
-            Process[] aa = Process.GetProcesses();
-            for (int i = 0; i < aa.Length; i++)
+            Process[] processes = Process.GetProcesses();
+            for (int i = 0; i < processes.Length; i++)
             {
-                var aas = aa[i];
-                if (aas.ProcessName.ToUpper().IndexOf("DGUS") > -1 && aas.MainWindowHandle.ToInt32() != 0)
+                var process = processes[i];
+                if (process.ProcessName.ToUpper().IndexOf("DGUS") > -1 && process.MainWindowHandle.ToInt32() != 0)
                 {
-                    if (aas.MainWindowHandle.ToInt32() == this.Parent.Handle.ToInt32()) { continue; };
+                    if (process.MainWindowHandle.ToInt32() == this.Parent.Handle.ToInt32()) { continue; };
                     COPYDATASTRUCT cd = new COPYDATASTRUCT();
                     cd.dwData = (IntPtr)0;
                     cd.cbData = TouchData.Length;
                     cd.lpData = Marshal.AllocHGlobal(cd.cbData);
                     Marshal.Copy(TouchData, 0, cd.lpData, TouchData.Length);
-                    SendMessage(aas.MainWindowHandle, 74, this.Parent.Handle, ref cd);   //把自定义的数据结构发送出去  
+                    SendMessage(process.MainWindowHandle, FrmMain.WM_COPYDATA, this.Parent.Handle, ref cd);   //把自定义的数据结构发送出去  
                     Marshal.FreeHGlobal(cd.lpData);
                 }
             }

@@ -268,16 +268,9 @@ namespace BizDraw.ConfigShow
            Icon_End = (ushort)((bt[22] << 8) + (bt[23]));
 
            Icon_lib = bt[24];
-           string[] lst=System.IO.Directory.GetFiles(Globel.PrjFilePath+Globel.ProjectPathName,this.Icon_lib.ToString()+"*.icl");
-           foreach (string file in lst)
-           {
-               string name = Path.GetFileName(file);
-               if (!char.IsDigit(name[this.Icon_lib.ToString().Length]))
-               {
-                   this.ICOFileName = name;
-                   break;
-               }
-           }
+           string library = IconLibraryFile(Icon_lib);
+           if (library != null)
+               this.ICOFileName = library;
            Mode = bt[25];
 
            VarDis_Positon = Var_Position.X.ToString() + "," + Var_Position.Y.ToString();

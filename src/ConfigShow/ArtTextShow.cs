@@ -503,16 +503,9 @@ namespace BizDraw.ConfigShow
             this.Var_Position = DisPos;
             this.Icon0 = (UInt16)((bt[12] << 8) + bt[13]);
             this.Icon_lib = bt[14];
-            string[] ss = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, Icon_lib.ToString() + "*.icl");
-            foreach (string s in ss)
-            {
-                string fn = System.IO.Path.GetFileName(s);
-                if (!char.IsDigit(fn[Icon_lib.ToString().Length]))
-                {
-                    ICOFileName = fn;
-                    break;
-                }
-            }
+            string library = IconLibraryFile(Icon_lib);
+            if (library != null)
+                ICOFileName = library;
             this.Icon_Mod = bt[15];
             this.N_Int = bt[16];
             this.N_Dot = bt[17];

@@ -108,16 +108,9 @@ namespace BizDraw.ConfigShow
             point.Y = y;
             this.Icon_Second_Central = point;
             this.Icon_lib = bt[30];
-            string[] files = Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, this.Icon_lib.ToString() + "*.icl");
-            foreach (string file in files)
-            {
-                string name = Path.GetFileName(file);
-                if (!char.IsDigit(name[this.Icon_lib.ToString().Length]))
-                {
-                    this.ICOFileName = name;
-                    break;
-                }
-            }
+            string library = IconLibraryFile(Icon_lib);
+            if (library != null)
+                this.ICOFileName = library;
             this.VarDis_Positon = this.Xc.ToString() + "," + this.Yc.ToString();
             this.VarStrPoint = this.Var_Point.ToString("X4");
             this.I_H_C = Convert.ToInt32(this.Icon_Hour_Central.X).ToString() + "," + Convert.ToInt32(this.Icon_Hour_Central.Y);

@@ -257,16 +257,9 @@ namespace BizDraw.ConfigShow
             AL_End = (ushort)((bt[24] << 8) + bt[25]);
             VP_Mode = (bt[26] );
             Icon_lib = bt[27];
-            string[] files = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, Icon_lib.ToString() + "*.icl");
-            foreach (string f in files)
-            {
-                string fn = System.IO.Path.GetFileName(f);
-                if (!char.IsDigit(fn[Icon_lib.ToString().Length]))
-                {
-                    ICOFileName = fn;
-                    break;
-                }
-            }
+            string library = IconLibraryFile(Icon_lib);
+            if (library != null)
+                ICOFileName = library;
             Mode = bt[28];
             Filter_Set = bt[29];
             VarDis_Positon = this.Xc.ToString() + "," + this.Yc.ToString();

@@ -412,16 +412,9 @@ namespace BizDraw.ConfigShow
             Icon_lib = bt[20];
 
             //根据库文件名读取icon 	
-            string[] files = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, Icon_lib.ToString() + "*.icl");
-            foreach (string file in files)
-            {
-                string name = Path.GetFileName(file);
-                if (!char.IsDigit(name[Icon_lib.ToString().Length]))
-                {
-                    this.ICOFileName = name;
-                    break;
-                }
-            }
+            string library = IconLibraryFile(Icon_lib);
+            if (library != null)
+                this.ICOFileName = library;
             Mode = bt[21];
 
             Var_MS = Var_MS;

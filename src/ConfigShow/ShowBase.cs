@@ -166,6 +166,21 @@ namespace BizDraw.ConfigShow
 
         public virtual ShowBase New() { return new ShowBase(); }
 
+        /// <summary>
+        /// The project's icon library file of exactly this number: for 2, a name such as 2.icl or
+        /// 2_Name.icl but not 23.icl; null when the project has none.
+        /// </summary>
+        protected static string IconLibraryFile(byte lib)
+        {
+            foreach (string file in System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, lib.ToString() + "*.icl"))
+            {
+                string name = System.IO.Path.GetFileName(file);
+                if (!char.IsDigit(name[lib.ToString().Length]))
+                    return name;
+            }
+            return null;
+        }
+
         public virtual ShowBase Clone()
         {
             ShowBase _show = new ShowBase();
@@ -464,16 +479,9 @@ namespace BizDraw.ConfigShow
             X_Adj = bt[20];
             Mode = bt[21];
             Icon_lib = bt[22];
-            string[] sFileNames = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, this.Icon_lib.ToString() + "*.icl");
-            foreach (string sFile in sFileNames)
-            {
-                string sName = System.IO.Path.GetFileName(sFile);
-                if (!char.IsDigit(sName[this.Icon_lib.ToString().Length]))
-                {
-                    this.ICOFileName = sName;
-                    break;
-                }
-            }
+            string library = IconLibraryFile(Icon_lib);
+            if (library != null)
+                this.ICOFileName = library;
             Icon_Mod = bt[23];
             VP_Mod = bt[24];
             VarStrPoint = Var_Point.ToString("X4");

@@ -197,16 +197,9 @@ namespace BizDraw.ConfigShow
             Var_Position = pt;
             DIS_MOV = (ushort)((bt[28] << 8) + bt[29]);
             Filter_Set = bt[30];
-            string[] files = System.IO.Directory.GetFiles(Globel.PrjFilePath + Globel.ProjectPathName, Icon_lib.ToString() + "*.icl");
-            foreach (string file in files)
-            {
-                string name = System.IO.Path.GetFileName(file);
-                if (!char.IsDigit(name[Icon_lib.ToString().Length]))
-                {
-                    ICOFileName = name;
-                    break;
-                }
-            }
+            string library = IconLibraryFile(Icon_lib);
+            if (library != null)
+                ICOFileName = library;
         }
 
         public override ShowBase Clone()

@@ -63,6 +63,19 @@ namespace BizDraw.Tests
             File.Delete(fresh);
         }
 
+        // A page whose control holds a type that no project class is does not load.
+        [Fact]
+        public void PageHoldingAnotherTypeDoesNotLoad()
+        {
+            Globel.Project_Custom = 0;
+            string path = Path.GetTempFileName();
+            Document doc = new Document();
+            doc.Items.Add(new DrawRectangle(1, 2, 3, 4) { ConfigObject = new System.Collections.Hashtable() });
+            DocumentManager.Save(doc, path);
+            Assert.Null(DocumentManager.Load(path, 0));
+            File.Delete(path);
+        }
+
         [Fact]
         public void UndoRestoresPositionAndConfigAndClickStillWorks()
         {

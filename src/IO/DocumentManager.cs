@@ -42,6 +42,7 @@ namespace BizDraw.IO
 					throw new FileNotFoundException(String.Format("Le fichier {0} n'existe pas ou a supprim", fileName));
 			
 				BinaryFormatter bf = new BinaryFormatter();
+				bf.Binder = new ProjectTypesBinder();
 				BizDraw.Core.Document doc = null;
 
 				MemoryStream ms2 = new MemoryStream();
@@ -193,6 +194,38 @@ namespace BizDraw.IO
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Binds the type names in a document file only to this program's own types and to the
+		/// framework types its pages hold, so that reading a file creates no other class. The
+		/// delegate holders carry the page list's event handlers, which the files hold as well.
+		/// </summary>
+		private sealed class ProjectTypesBinder : SerializationBinder
+		{
+			static readonly Type[] frameworkTypes = { typeof(System.Drawing.Color), typeof(System.Drawing.Point), typeof(System.Drawing.PointF),
+				typeof(System.Drawing.Size), typeof(System.Drawing.SizeF), typeof(System.Drawing.Rectangle), typeof(System.Drawing.RectangleF),
+				typeof(System.Drawing.Bitmap), typeof(System.Collections.Generic.List<>), typeof(System.Collections.ArrayList),
+				Type.GetType("System.DelegateSerializationHolder"), Type.GetType("System.DelegateSerializationHolder+DelegateEntry"),
+				Type.GetType("System.Reflection.MemberInfoSerializationHolder") };
+
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = Type.GetType(String.Format("{0}, {1}", typeName, assemblyName));
+				if (type == null || !Allowed(type))
+					throw new SerializationException(String.Format("{0} is no type of a document file", typeName));
+				return type;
+			}
+
+			static bool Allowed(Type type)
+			{
+				if (type.IsArray)
+					return Allowed(type.GetElementType());
+				if (type.IsGenericType)
+					return Array.IndexOf(frameworkTypes, type.GetGenericTypeDefinition()) >= 0 && Array.TrueForAll(type.GetGenericArguments(), Allowed);
+				return type.Assembly == typeof(DocumentManager).Assembly || type.IsPrimitive || type.IsEnum || type == typeof(string)
+					|| type == typeof(decimal) || type == typeof(DateTime) || Array.IndexOf(frameworkTypes, type) >= 0;
+			}
+		}
 
         #region internal types, for example used by Version1ToVersion2DeserializationBinder
         [Serializable]

@@ -166,5 +166,17 @@ namespace BizDraw.Tests
             Assert.Equal(new Point(20, 50), pp.PointArray[2]);
             Assert.Equal(new Point(0, 30), p.PointArray[2]);
         }
+
+        [Fact]
+        public void CutImageIsPastedNotLost()
+        {
+            Document doc = new Document();
+            DrawImage image = new DrawImage(10, 10, 20, 20);
+            doc.Items.Add(image);
+            image.SetSelectedState(true);
+            doc.CutSelection();
+            doc.Paste();
+            Assert.Equal(new Rectangle(30, 30, 20, 20), ((DrawImage)Assert.Single(doc.Items)).Rectangle);
+        }
     }
 }

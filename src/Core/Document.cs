@@ -752,6 +752,13 @@ namespace BizDraw.Core
 				if (o.GetClassName()=="BizDraw.Objects.DrawText")
 				{
 				}
+				if (o.GetClassName()=="BizDraw.Objects.DrawImage" || o.GetClassName()=="BizDraw.Objects.DrawFillEllipse")
+				{
+					DrawObject dobject = (DrawObject)o.Clone();
+					dobject.Move(20,20);
+					dobject.SetSelectedState(true);
+					Items.Add(dobject);
+				}
 			}
 
 			

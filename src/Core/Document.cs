@@ -962,6 +962,7 @@ namespace BizDraw.Core
             try
             {
                 xmlDoc.Save(@"c:\test.xml");
+                return true;
             }
             catch (Exception)
             { }

@@ -96,6 +96,7 @@ namespace BizDraw.Tests
             new object[] { "ConfigShow.SliderShow", "Var_Name=Speed;Sp_Mode=True" },
             new object[] { "ConfigShow.TextShowII", "Var_Name=Speed" },
             new object[] { "ConfigShow.Two_Dimension", "TextColor1=F800;TextColor2=001F" },
+            new object[] { "ConfigInput.ParamCofig", "FEorFD=False;BaseTouch=True" },
         };
 
         static readonly string[] TouchKeys = { "VarInput", "PopMenu", "IncManager", "DragManager", "RtcInput", "KeyCodeReturn", "TextInput",
@@ -252,9 +253,11 @@ namespace BizDraw.Tests
             }
         }
 
-        // Projects saved before an entry existed: the touch controls without FEorFD, a progress bar without VP_RT.
+        // Projects saved before an entry existed: the touch controls without FEorFD, a progress bar without VP_RT,
+        // a parameter control without Data_pack.
         public static IEnumerable<object[]> Older => Touch.Select(t => new[] { t[0], t[1], "FEorFD" })
-            .Concat(new[] { new object[] { "ConfigShow.DW_ProcessBar", "VarStrPoint=1234;Orientation=1", "VP_RT" } });
+            .Concat(new[] { new object[] { "ConfigShow.DW_ProcessBar", "VarStrPoint=1234;Orientation=1", "VP_RT" },
+                new object[] { "ConfigInput.ParamCofig", "VP_Mode=1", "Data_pack" } });
 
         [Theory]
         [MemberData(nameof(Older))]

@@ -133,7 +133,7 @@ namespace BizDraw.ConfigInput
                 }
             }
         }
-        string _Data_pack;
+        string _Data_pack = "";
         public string Data_pack
         {
             get { return _Data_pack; }
@@ -302,6 +302,8 @@ namespace BizDraw.ConfigInput
             newObj.IVRing = this.IVRing;
             newObj.IVRCode = this.IVRCode;
             newObj.IVRLen = this.IVRLen;
+            newObj.FEorFD = this.FEorFD;
+            newObj.BaseTouch = this.BaseTouch;
             return newObj;
         }
         public override InputBase Clone(string VarAdder)
@@ -326,6 +328,8 @@ namespace BizDraw.ConfigInput
             newObj.IVRing = this.IVRing;
             newObj.IVRCode = this.IVRCode;
             newObj.IVRLen = this.IVRLen;
+            newObj.FEorFD = this.FEorFD;
+            newObj.BaseTouch = this.BaseTouch;
             return newObj;
         }
     }

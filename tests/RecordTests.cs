@@ -254,9 +254,10 @@ namespace BizDraw.Tests
         }
 
         // Projects saved before an entry existed: the touch controls without FEorFD, a progress bar without VP_RT,
-        // a parameter control without Data_pack.
+        // an animation without Icon_lib, a parameter control without Data_pack.
         public static IEnumerable<object[]> Older => Touch.Select(t => new[] { t[0], t[1], "FEorFD" })
             .Concat(new[] { new object[] { "ConfigShow.DW_ProcessBar", "VarStrPoint=1234;Orientation=1", "VP_RT" },
+                new object[] { "ConfigShow.AnimateShow", "VarStrPoint=1234", "Icon_lib" },
                 new object[] { "ConfigInput.ParamCofig", "VP_Mode=1", "Data_pack" } });
 
         [Theory]

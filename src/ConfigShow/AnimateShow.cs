@@ -67,6 +67,8 @@ namespace BizDraw.ConfigShow
             {
                 Var_Point = info.GetUInt16("Var_Point");
                 Var_Position = (ConfigInput.Cpoint)info.GetValue("Var_Position", typeof(ConfigInput.Cpoint));
+                VarDis_Positon = Var_Position.X.ToString() + "," + Var_Position.Y.ToString();
+                VarStrPoint = Var_Point.ToString("X4");
                 V_Stop = info.GetUInt16("V_Stop");
                 V_Start = info.GetUInt16("V_Start");
                 Icon_Stop = info.GetUInt16("Icon_Stop");
@@ -75,9 +77,6 @@ namespace BizDraw.ConfigShow
 
                 Icon_lib = info.GetByte("Icon_lib");
                 Mode = info.GetByte("Mode");
-
-                VarDis_Positon = Var_Position.X.ToString() + "," + Var_Position.Y.ToString();
-                VarStrPoint = Var_Point.ToString("X4");
 
                 //多状态图标
                 BackMode = info.GetByte("BackMode");

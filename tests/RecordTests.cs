@@ -96,6 +96,7 @@ namespace BizDraw.Tests
             new object[] { "ConfigShow.SliderShow", "Var_Name=Speed;Sp_Mode=True" },
             new object[] { "ConfigShow.TextShowII", "Var_Name=Speed" },
             new object[] { "ConfigShow.Two_Dimension", "TextColor1=F800;TextColor2=001F" },
+            new object[] { "ConfigShow.CameraShow", "DataConfig=4660;DataLen=2" },
             new object[] { "ConfigInput.ParamCofig", "FEorFD=False;BaseTouch=True" },
         };
 

@@ -388,6 +388,7 @@ SerializationInfo info, StreamingContext context)
             return new CameraShow{
                  Display_EN = Display_EN, Camera_ID = Camera_ID,
                 Desc_Point = Desc_Point, VarDescAddress = VarDescAddress, Var_Name = Var_Name, Var_MS = Var_MS,
+                Pic_Id = Pic_Id, DataConfig = DataConfig, DataLen = DataLen,
                 ShowPosition = ShowPosition,
                 Width = Width, Height = Height,
                 Light = Light,
@@ -409,6 +410,7 @@ SerializationInfo info, StreamingContext context)
             return new CameraShow
             {
                 Desc_Point = Desc_Point, VarDescAddress = VarDescAddress, Var_Name = Var_Name, Var_MS = Var_MS,
+                Pic_Id = Pic_Id, DataConfig = DataConfig, DataLen = DataLen,
                 Display_EN = Display_EN,
                 Camera_ID = Camera_ID,
                 ShowPosition = ShowPosition,

@@ -100,6 +100,20 @@ namespace BizDraw.Tests
             });
         }
 
+        // Moving down with no entry selected, as after deleting the selected one, leaves the list as it is.
+        [Fact]
+        public void MoveDownWithNoEntrySelectedKeepsTheOrder()
+        {
+            OnDialog(typeof(cfg_RollText), typeof(ConfigShow.ScrTextShow), (dialog, grid, objects) =>
+            {
+                ListBox list = Get<ListBox>(dialog, "listBox1");
+                object[] before = list.Items.Cast<object>().ToArray();
+                list.SelectedIndex = -1;
+                Call(dialog, "button6_Click");
+                Assert.Equal(before, list.Items.Cast<object>());
+            });
+        }
+
         [Fact]
         public void TextDisplayKeepsItsAlignmentWhenAnotherEntryIsShown()
         {

@@ -923,7 +923,7 @@ namespace BizDraw.PropertyConfig
 
 		void button6_Click(object sender, System.EventArgs e)
 		{
-			if(listBox1.SelectedIndex < listBox1.Items.Count - 1)
+			if(listBox1.SelectedIndex >= 0 && listBox1.SelectedIndex < listBox1.Items.Count - 1)
 			{
 				ObjListItem fls = new ObjListItem();
 				

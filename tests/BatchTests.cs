@@ -114,6 +114,19 @@ namespace BizDraw.Tests
             });
         }
 
+        // The next-page number is a short: the editor takes no more than 32767, and showing another entry stores that.
+        [Fact]
+        public void PageNumberAboveTheShortRangeIsNotTaken()
+        {
+            OnDialog(typeof(cfg_Varinput), typeof(ConfigInput.VarInput), (dialog, grid, objects) =>
+            {
+                Get<ListBox>(dialog, "listBox1").SelectedIndex = 0;
+                Set(grid, 5, 2, 40000);
+                Get<ListBox>(dialog, "listBox1").SelectedIndex = 1;
+                Assert.Equal("32767", Read(objects[0], "Pic_Next"));
+            });
+        }
+
         [Fact]
         public void TextDisplayKeepsItsAlignmentWhenAnotherEntryIsShown()
         {

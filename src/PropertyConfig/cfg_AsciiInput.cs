@@ -132,7 +132,7 @@ namespace BizDraw.PropertyConfig
             grid[currentRow, 1] = new SourceGrid.Cells.Cell(classlanguage.mycfg_AsciiInputForm.String_8);
             grid[currentRow, 1].View = normalModel;
             grid[currentRow, 2] = new SourceGrid.Cells.Cell((int)0);
-            SourceGrid.Cells.Editors.NumericUpDown en = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int),65535, -1, 1);
+            SourceGrid.Cells.Editors.NumericUpDown en = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int),32767, -1, 1);
             grid[currentRow, 2].Editor = en;
 
             currentRow++;
@@ -140,7 +140,7 @@ namespace BizDraw.PropertyConfig
             grid[currentRow, 1] = new SourceGrid.Cells.Cell(classlanguage.mycfg_AsciiInputForm.String_9);
             grid[currentRow, 1].View = normalModel;
             grid[currentRow, 2] = new SourceGrid.Cells.Cell((int)0);
-            SourceGrid.Cells.Editors.NumericUpDown ey = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), 65535, -1, 1);
+            SourceGrid.Cells.Editors.NumericUpDown ey = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), 32767, -1, 1);
             grid[currentRow, 2].Editor = ey;
 
             currentRow++;
@@ -240,7 +240,7 @@ namespace BizDraw.PropertyConfig
             grid[currentRow, 0] = new SourceGrid.Cells.Cell(classlanguage.mycfg_AsciiInputForm.String_29);
             grid[currentRow, 0].View = normalModel;
             grid[currentRow, 2] = new SourceGrid.Cells.Cell((int)0);
-            SourceGrid.Cells.Editors.NumericUpDown ep = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), 65535, -1, 1);//65535
+            SourceGrid.Cells.Editors.NumericUpDown ep = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), 32767, -1, 1);
             grid[currentRow, 2].Editor = ep;
             grid[currentRow, 0].ColumnSpan = 2;
 

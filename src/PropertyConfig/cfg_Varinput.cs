@@ -538,14 +538,14 @@ namespace BizDraw.PropertyConfig
             grid[currentRow, 1].View = TdModel;
             grid[currentRow, 2] = new Cell(0);
 
-            SourceGrid.Cells.Editors.NumericUpDown nud = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), 65535, -1, 1);
+            SourceGrid.Cells.Editors.NumericUpDown nud = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), 32767, -1, 1);
             grid[currentRow, 2].Editor = nud;
             currentRow++;//5
             CreateFCol(currentRow, titleModel);
             grid[currentRow, 1] = new Cell(classlanguage.mycfg_VarinputForm.String_9);
             grid[currentRow, 1].View = TdModel;
             grid[currentRow, 2] = new Cell(0);
-            SourceGrid.Cells.Editors.NumericUpDown nud1 = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), 65535, -1, 1);
+            SourceGrid.Cells.Editors.NumericUpDown nud1 = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), 32767, -1, 1);
             grid[currentRow, 2].Editor = nud1;
             currentRow++;//6
             CreateFCol(currentRow, titleModel);
@@ -637,7 +637,7 @@ namespace BizDraw.PropertyConfig
             grid[currentRow, 0] = new Cell(classlanguage.mycfg_VarinputForm.String_31);
             grid[currentRow, 0].View = TdModel;
             grid[currentRow, 2] = new Cell(0);
-            SourceGrid.Cells.Editors.NumericUpDown nud6 = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), 65535, -1, 1);
+            SourceGrid.Cells.Editors.NumericUpDown nud6 = new SourceGrid.Cells.Editors.NumericUpDown(typeof(int), 32767, -1, 1);
             grid[currentRow, 2].Editor = nud6;
             grid[currentRow, 0].ColumnSpan = 2;
 

@@ -732,13 +732,19 @@ namespace BizDraw
             }
 
             Globel.ReadCom = true;
-            string spack = Ed_Pack1.Text + Ed_Pack.Text;
+            string spack = "";
             string request = "";
-            nudTextCFont.Value = FontPack[dwfileIndex].FontPosition;
+            bool crc = false;
+            this.Invoke((MethodInvoker)delegate
+            {
+                spack = Ed_Pack1.Text + Ed_Pack.Text;
+                nudTextCFont.Value = FontPack[dwfileIndex].FontPosition;
+                crc = checkBox1.Checked;
+            });
             string address = ((int)nudTextCFont.Value).ToString("X2");
             CRC16 crc16 = new CRC16();
             string crcres = crc16.CalculateCrc16(new byte[] { 0x8f, 0x55, (byte)nudTextCFont.Value }).ToString("X4");
-            if (checkBox1.Checked)
+            if (crc)
                 request = checkPackT(spack).ToString("X4").PadLeft(4, '0') + "058F55" + address + crcres;
             else
                 request = checkPackT(spack).ToString("X4").PadLeft(4, '0') + "038F55" + address;

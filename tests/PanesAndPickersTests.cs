@@ -217,6 +217,23 @@ namespace BizDraw.Tests
             });
         }
 
+        // Every ValueChanged of a typed colour code sees the colour typed (F800 is red).
+        [Fact]
+        public void TypedColourIsSetBeforeValueChanged()
+        {
+            Run(() =>
+            {
+                List<int> seen = new List<int>();
+                using (Objects.Editors.ColorEditor editor = new Objects.Editors.ColorEditor())
+                {
+                    editor.ValueChanged += (s, e) => seen.Add(editor.Color.ToArgb());
+                    editor.Text = "F800";
+                }
+                Assert.NotEmpty(seen);
+                Assert.All(seen, c => Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), c));
+            });
+        }
+
         [Fact]
         public void BitDialogShowsAndReturnsTheBitPattern()
         {

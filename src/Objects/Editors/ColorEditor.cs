@@ -1,8 +1,9 @@
 /*
  * Edits a colour as a hex code in a text box beside a swatch button that opens a colour dialog. By
  * default the code is 16-bit RGB565 (5 red, 6 green, 5 blue bits); with b24 set it is plain 24-bit
- * RGB. Typed text goes through Text into the validation parser, which rebuilds a Color. The Color
- * setter then re-derives the numeric code in InShowColor and repaints the swatch. Picking from the
+ * RGB. Typed text goes through Text into the validation parser, which rebuilds a Color before
+ * ValueChanged is raised. The Color setter then re-derives the numeric code in InShowColor and
+ * repaints the swatch. Picking from the
  * dialog sets Color first, then writes InShowColor back into the box as four or six hex digits.
  */
 using System;
@@ -41,12 +42,12 @@ namespace BizDraw.Objects.Editors
 			}
 			set
 			{
-				// Pushes the text into the box, raises ValueChanged, then parses it as hex so
-				// Color follows; text that is not hex leaves Color unchanged.
+				// Pushes the text into the box, parses it as hex so Color follows, then raises
+				// ValueChanged; text that is not hex leaves Color unchanged.
 				_text = value;
 				tbColor.Text = _text;
-				OnValueChanged(this,EventArgs.Empty);
 				this.tbColor_Validating(null, null);
+				OnValueChanged(this,EventArgs.Empty);
 			}
 		}
 		private string _text;
@@ -136,6 +137,7 @@ namespace BizDraw.Objects.Editors
 
 		private void tbColor_KeyPress(object sender, KeyPressEventArgs e)
 		{
+			tbColor.MaxLength = b24 ? 6 : 4;
 			// Lets through hex digits in either case, space, backspace and period; every other key
 			// is swallowed.
 			if (((e.KeyChar>='0')&&(e.KeyChar<='9'))
@@ -233,7 +235,8 @@ namespace BizDraw.Objects.Editors
 		#region Component Designer generated code
 
 		/// <summary>
-		/// Typed input is capped at four characters and forced to upper case.
+		/// Typed input is capped at four characters (six in 24-bit mode, set on each key press) and
+		/// forced to upper case.
 		/// </summary>
 		private void InitializeComponent()
 		{

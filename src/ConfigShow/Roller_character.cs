@@ -28,7 +28,7 @@ namespace BizDraw.ConfigShow
 		}
 		public override ShowBase New()
 		{
-			return new Data_Window();
+			return new Roller_character();
 		}
 		public override string [] GetPoint()
 		{

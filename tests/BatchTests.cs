@@ -101,10 +101,13 @@ namespace BizDraw.Tests
         }
 
         // Moving down with no entry selected, as after deleting the selected one, leaves the list as it is.
-        [Fact]
-        public void MoveDownWithNoEntrySelectedKeepsTheOrder()
+        [Theory]
+        [InlineData(typeof(cfg_RollText), typeof(ConfigShow.ScrTextShow))]
+        [InlineData(typeof(cfg_ICOBit), typeof(ConfigShow.bitIcon))]
+        [InlineData(typeof(cfg_DisText), typeof(ConfigShow.TextShow))]
+        public void MoveDownWithNoEntrySelectedKeepsTheOrder(Type dialogType, Type configType)
         {
-            OnDialog(typeof(cfg_RollText), typeof(ConfigShow.ScrTextShow), (dialog, grid, objects) =>
+            OnDialog(dialogType, configType, (dialog, grid, objects) =>
             {
                 ListBox list = Get<ListBox>(dialog, "listBox1");
                 object[] before = list.Items.Cast<object>().ToArray();

@@ -1066,7 +1066,7 @@ namespace BizDraw.PropertyConfig
 
         private void button6_Click(object sender, EventArgs e)
         {
-            if (listBox1.SelectedIndex >= listBox1.Items.Count - 1)
+            if (listBox1.SelectedIndex < 0 || listBox1.SelectedIndex >= listBox1.Items.Count - 1)
                 return;
             ObjListItem item=new ObjListItem();
 

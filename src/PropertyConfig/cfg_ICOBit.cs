@@ -809,11 +809,11 @@ namespace BizDraw.PropertyConfig
 
         /// <summary>
         /// Mirror of button4_Click: moves the selected entry down one place and returns when it is
-        /// already last.
+        /// already last or none is selected.
         /// </summary>
         private void button6_Click(object sender, EventArgs e)
         {
-            if (listBox1.SelectedIndex >= listBox1.Items.Count - 1)
+            if (listBox1.SelectedIndex < 0 || listBox1.SelectedIndex >= listBox1.Items.Count - 1)
                 return;
             ObjListItem item = new ObjListItem();
             if (txtEdit.Visible)

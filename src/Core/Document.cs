@@ -702,12 +702,12 @@ namespace BizDraw.Core
 					dline.SetSelectedState(true);
 					Items.Add(dline);
 				}
-				if (o.GetClassName()=="BizDraw.Objects.DrawPolygon")
+				if (o.GetClassName()=="BizDraw.Objects.DrawPolygon" || o.GetClassName()=="BizDraw.Objects.DrawImage" || o.GetClassName()=="BizDraw.Objects.DrawFillEllipse")
 				{
-					DrawPolygon dpolygon = (DrawPolygon)o.Clone();
-					dpolygon.Move(20,20);
-					dpolygon.SetSelectedState(true);
-					Items.Add(dpolygon);
+					DrawObject dobject = (DrawObject)o.Clone();
+					dobject.Move(20,20);
+					dobject.SetSelectedState(true);
+					Items.Add(dobject);
 				}
 				if (o.GetClassName()=="BizDraw.Objects.DrawEllipse")
 				{
@@ -751,13 +751,6 @@ namespace BizDraw.Core
 				}
 				if (o.GetClassName()=="BizDraw.Objects.DrawText")
 				{
-				}
-				if (o.GetClassName()=="BizDraw.Objects.DrawImage" || o.GetClassName()=="BizDraw.Objects.DrawFillEllipse")
-				{
-					DrawObject dobject = (DrawObject)o.Clone();
-					dobject.Move(20,20);
-					dobject.SetSelectedState(true);
-					Items.Add(dobject);
 				}
 			}
 
